@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace EQ2LootManager
@@ -92,4 +93,64 @@ namespace EQ2LootManager
 			}
 		}
     }
+
+	// 保存する抽出条件。期間・曜日・キャラクタ・ゾーン・取得元・アイテム・鑑定品フィルタを持つ
+	[Serializable]
+	public class Condition
+	{
+		// 抽出条件セットのキー
+		public string key;
+		// 期間指定（指定がなければnull）
+		public PeriodCondition period;
+		// 曜日・キャラクタ・ゾーン・取得元・アイテム名・鑑定品フィルタ
+		public List<string> dayOfWeek = new List<string>();
+		public List<string> character = new List<string>();
+		public List<string> place = new List<string>();
+		public List<string> from = new List<string>();
+		public List<string> item = new List<string>();
+		public List<string> filterCheck = new List<string>();
+
+		public void setKey(string key_)
+		{
+			key = key_;
+		}
+		// 今日・今週・今月・今年指定用
+		public void setPeriod(string pattern)
+		{
+			period = new PeriodCondition(pattern);
+		}
+		// 日付指定用
+		public void setPeriod(string pattern, DateTime start, DateTime end, bool fixedEndToToday)
+		{
+			period = new PeriodCondition(pattern, start, end, fixedEndToToday);
+		}
+		public PeriodCondition getPeriod()
+		{
+			return period;
+		}
+		public void addDayOfWeek(string day)
+		{
+			dayOfWeek.Add(day);
+		}
+		public void addCharacter(string name)
+		{
+			character.Add(name);
+		}
+		public void addPlace(string name)
+		{
+			place.Add(name);
+		}
+		public void addFrom(string name)
+		{
+			from.Add(name);
+		}
+		public void addItemName(string name)
+		{
+			item.Add(name);
+		}
+		public void addFilterCheck(string filter)
+		{
+			filterCheck.Add(filter);
+		}
+	}
 }
