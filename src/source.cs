@@ -229,7 +229,7 @@ namespace EQ2LootManager
                     {
                         // We will acquire the data speciefied by date.
                         lootViewCondition.startDate = e.Start;
-                        lootViewCondition.endDate = e.End;
+                        lootViewCondition.endDate = e.End.Date.AddDays(1).AddSeconds(-1);
                         updateLootDataByDate(UpdateDataType.Period);
                     }
                 }

@@ -33,7 +33,7 @@ namespace EQ2LootManager
                         eQ2LootManagerDBDataSet.LootData.Copy( );
                     lottoDataTableAdapter.Fill( eQ2LootManagerDBDataSet.LottoData );
                     updateAllLootData( );
-                    LootMonthCalendar.BoldedDates = null;
+                    LootMonthCalendar.BoldedDates = new DateTime[0];
                     checkPlayedDatesToCalendar( LootMonthCalendar, eQ2LootManagerDBDataSet.LootData );
                     break;
                 case UpdateDataType.All:

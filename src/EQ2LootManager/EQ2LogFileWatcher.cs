@@ -48,6 +48,7 @@ namespace EQ2LootManager
 
             this.watchDiceForm = null;
             this.row = 0;
+            this.nowZone = string.Empty;
         }
         #region IDisposable メンバ
         void IDisposable.Dispose()
@@ -454,8 +455,8 @@ namespace EQ2LootManager
 
         private void okLogTypeButton_Click(object sender, EventArgs e)
         {
-            Properties.Settings.Default.lootLogCheckBox = this.lootLogCheckBox.Checked;
-            Properties.Settings.Default.chatLogCheckBox = this.chatLogCheckBox.Checked;
+            Properties.Settings.Default.clearLootLogCheckBox = this.lootLogCheckBox.Checked;
+            Properties.Settings.Default.clearChatLogCheckBox = this.chatLogCheckBox.Checked;
             Properties.Settings.Default.Save();
             this.Close();
         }

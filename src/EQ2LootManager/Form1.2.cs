@@ -201,8 +201,8 @@ namespace EQ2LootManager
             lootFilterCheckBox.Add(checkBox7);
             lootFilterCheckBox.Add(checkBox8);
             lootFilterCheckBox.Add(checkBox9);
-            lootFilterCheckBox.Add(checkBox10);
             lootFilterCheckBox.Add(checkBox11);
+            lootFilterCheckBox.Add(checkBox10);
             lootFilterCheckBox.Add(checkBox12);
 
             for (int i = 0; i < lootFilterCheckBox.Count; ++i)

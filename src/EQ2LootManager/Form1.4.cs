@@ -86,7 +86,7 @@ namespace EQ2LootManager {
                     }
                     if (!stopUpdateChatByCalendarCheckBox.Checked) {
                         chatViewCondition.startDate = e.Start;
-                        chatViewCondition.endDate = e.End;
+                        chatViewCondition.endDate = e.End.Date.AddDays(1).AddSeconds(-1);
                         updateChatDataByDate(UpdateDataType.Period);
                     }
                 }

@@ -696,6 +696,7 @@ namespace EQ2LootManager
             this.lootSecondTreeItemCheckBox.TabIndex = 8;
             this.lootSecondTreeItemCheckBox.Text = "2階層目を省略";
             this.lootSecondTreeItemCheckBox.UseVisualStyleBackColor = true;
+            this.lootSecondTreeItemCheckBox.CheckedChanged += new System.EventHandler(this.secondTreeItemCheckBox_CheckedChanged);
             // 
             // lootTreeItemCountCheckBox
             // 
@@ -707,6 +708,7 @@ namespace EQ2LootManager
             this.lootTreeItemCountCheckBox.TabIndex = 7;
             this.lootTreeItemCountCheckBox.Text = "件数を省略";
             this.lootTreeItemCountCheckBox.UseVisualStyleBackColor = true;
+            this.lootTreeItemCountCheckBox.CheckedChanged += new System.EventHandler(this.treeItemCountCheckBox_CheckedChanged);
             // 
             // lootTreeViewTabControl
             // 

@@ -6,7 +6,7 @@ namespace EQ2LootManager
     /// <summary>
     /// 各所から使う共通処理です。
     /// </summary>
-    public static partial class Utility
+    public static class Utility
     {
         /// <summary>
         /// 入力された名前・値をXMLに保存できる形にします (前後の空白と、XMLに入れられない文字を除く)。何も残らなければ空文字列です。
@@ -86,6 +86,14 @@ namespace EQ2LootManager
                 return english;
             }
             return type;
+        }
+
+        /// <summary>
+        /// 英語のテキストを翻訳サービスで日本語にして、同じ順に返します
+        /// </summary>
+        public static List<string> getTranslatedText(List<string> texts)
+        {
+            return new List<string>(EQ2Translator.Translator.TranslateArray(texts.ToArray()));
         }
     }
 }

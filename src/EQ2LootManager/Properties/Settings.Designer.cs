@@ -181,14 +181,14 @@ namespace EQ2LootManager.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool warRune {
             get { return ((bool)(this["warRune"])); }
             set { this["warRune"] = value; }
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool spellBook {
             get { return ((bool)(this["spellBook"])); }
             set { this["spellBook"] = value; }

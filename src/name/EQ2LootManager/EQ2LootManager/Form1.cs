@@ -4,11 +4,9 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using EQLogParser;
 using System.Data.SqlServerCe;
 using System.Media;
 using System.Security.Cryptography.X509Certificates;
-using Hnx8.ReadJEnc;
 
 
 namespace EQ2LootManager

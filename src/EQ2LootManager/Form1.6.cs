@@ -1,0 +1,334 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace EQ2LootManager
+{
+    public partial class Form1 : Form
+    {
+        #region ルート一覧の表示
+
+        //チェックボックスフィルターをAND でつなぎ、グリッドの行フィルターにする
+        private void filterDataGridViewByCheckBox()
+        {
+            if (lootViewCondition.isStopUpdate)
+            {
+                return;
+            }
+
+            List<string> expressions = new List<string>();
+            foreach (string expression in checkBoxLootFilterExpression)
+            {
+                if (!string.IsNullOrEmpty(expression))
+                {
+                    expressions.Add(expression);
+                }
+            }
+            foreach (string expression in checkBoxLootFilterLikeExpression)
+            {
+                if (!string.IsNullOrEmpty(expression))
+                {
+                    expressions.Add(expression);
+                }
+            }
+            expressionByLootFilterCheckBox = string.Join(" AND ", expressions);
+
+            lootDataBindingSource.Filter = expressionByLootFilterCheckBox;
+        }
+
+        //表示中の行から、ツリー、個人統計のキャラクター、ルート毎の取得数を作り直す
+        private void updateAllLootData()
+        {
+            if (lootViewCondition.isStopUpdate)
+            {
+                return;
+            }
+
+            DataRow[] rows = eQ2LootManagerDBDataSet.LootData.Select(expressionByLootFilterCheckBox);
+
+            // ツリーを作り直す(選択されたノードはなくなるので、チェックボックスフィルターだけに戻す)
+            lootDataBindingSource.Filter = expressionByLootFilterCheckBox;
+            setLootTreeView(treeView1, rows, "characterName", "placeName");
+            setLootTreeView(treeView2, rows, "placeName", "characterName");
+            setLootTreeView(treeView3, rows, "placeName", "itemName");
+            setLootTreeView(treeView4, rows, "placeName", "from");
+
+            // 最後に選択したノードを選択しなおす(AfterSelectでグリッドが絞り込まれる)
+            TreeNode node = findLootNode(lastSelectedLootNodePath);
+            if (node != null)
+            {
+                node.TreeView.SelectedNode = node;
+            }
+            else
+            {
+                lastSelectedLootNodePath = string.Empty;
+            }
+
+            // 個人統計のキャラクター(ルートを得た人とダイスを振った人)
+            HashSet<string> lootKeys = new HashSet<string>();
+            SortedSet<string> characterNames = new SortedSet<string>();
+            foreach (DataRow row in rows)
+            {
+                lootKeys.Add(row["dateTime"].ToString() + "\t" + row["itemID"].ToString());
+                characterNames.Add(row["characterName"].ToString());
+            }
+            foreach (DataRow row in eQ2LootManagerDBDataSet.LottoData.Rows)
+            {
+                if (lootKeys.Contains(row["dateTime"].ToString() + "\t" + row["itemID"].ToString()))
+                {
+                    characterNames.Add(row["characterName"].ToString());
+                }
+            }
+            string selectedCharacter = personalStatisticsComboBox.Text;
+            personalStatisticsComboBox.Items.Clear();
+            personalStatisticsComboBox.Items.AddRange(characterNames.ToArray());
+            if (characterNames.Contains(selectedCharacter))
+            {
+                personalStatisticsComboBox.SelectedItem = selectedCharacter;
+            }
+
+            // ルート毎の取得数を算出
+            setLootNumPerRank();
+        }
+
+        //ツリーを「1階層目 → 2階層目」で作る。ノードのNameに値、Textに表示(件数つき)
+        private void setLootTreeView(TreeView treeView, DataRow[] rows, string firstColumn, string secondColumn)
+        {
+            treeView.BeginUpdate();
+            treeView.Nodes.Clear();
+
+            var firstGroups =
+                from row in rows
+                group row by row[firstColumn].ToString() into g
+                orderby g.Key
+                select g;
+
+            foreach (var firstGroup in firstGroups)
+            {
+                TreeNode firstNode = treeView.Nodes.Add(firstGroup.Key, getLootNodeText(firstGroup.Key, firstGroup.Count()));
+                if (!lootSecondTreeItemCheckBox.Checked)
+                {
+                    var secondGroups =
+                        from row in firstGroup
+                        group row by row[secondColumn].ToString() into g
+                        orderby g.Key
+                        select g;
+
+                    foreach (var secondGroup in secondGroups)
+                    {
+                        firstNode.Nodes.Add(secondGroup.Key, getLootNodeText(secondGroup.Key, secondGroup.Count()));
+                    }
+                }
+            }
+            treeView.EndUpdate();
+        }
+
+        //ノードの表示文字列「名前 (件数)」、件数を省略するときは名前だけ
+        private string getLootNodeText(string name, int count)
+        {
+            if (lootTreeItemCountCheckBox.Checked)
+            {
+                return name;
+            }
+            return name + " (" + count.ToString() + ")";
+        }
+
+        //「タブ名\1階層目[\2階層目]」のパスからノードを探す
+        private TreeNode findLootNode(string nodePath)
+        {
+            if (string.IsNullOrEmpty(nodePath))
+            {
+                return null;
+            }
+            foreach (TabPage tabPage in lootTreeViewTabControl.TabPages)
+            {
+                TreeView treeView = tabPage.Controls.OfType<TreeView>().FirstOrDefault();
+                if (treeView == null || !nodePath.StartsWith(tabPage.Text + treeView.PathSeparator))
+                {
+                    continue;
+                }
+                string[] names = nodePath.Substring(tabPage.Text.Length + treeView.PathSeparator.Length)
+                    .Split(new string[] { treeView.PathSeparator }, StringSplitOptions.None);
+                TreeNodeCollection nodes = treeView.Nodes;
+                TreeNode node = null;
+                foreach (string name in names)
+                {
+                    node = nodes[name];
+                    if (node == null)
+                    {
+                        return null;
+                    }
+                    nodes = node.Nodes;
+                }
+                return node;
+            }
+            return null;
+        }
+
+        //ツリーで選択したノードの行だけを、チェックボックスフィルターの中で表示する
+        private void filterLootDataGridViewByTreeSelect(TreeViewEventArgs e, string tabName, string firstColumn, string secondColumn)
+        {
+            TreeNode node = e.Node;
+            string expression;
+            if (node.Parent == null)
+            {
+                expression = "[" + firstColumn + "] = '" + node.Name.Replace("'", "''") + "'";
+                lastSelectedLootNodePath = tabName + node.TreeView.PathSeparator + node.Name;
+            }
+            else
+            {
+                expression = "[" + firstColumn + "] = '" + node.Parent.Name.Replace("'", "''") + "'"
+                    + " AND [" + secondColumn + "] = '" + node.Name.Replace("'", "''") + "'";
+                lastSelectedLootNodePath = tabName + node.TreeView.PathSeparator + node.Parent.Name
+                    + node.TreeView.PathSeparator + node.Name;
+            }
+
+            if (!string.IsNullOrEmpty(expressionByLootFilterCheckBox))
+            {
+                expression = "(" + expressionByLootFilterCheckBox + ") AND " + expression;
+            }
+            lootDataBindingSource.Filter = expression;
+
+            // ルート毎の取得数を算出
+            setLootNumPerRank();
+        }
+
+        //表示更新ボタン：最後の表示をもう一度行う。カーソル行とスクロール位置は保つ
+        private void updateLootDataGridView()
+        {
+            storeLootCurrentCell();
+            int scrolledPosition = lootScrolledPosition;
+
+            switch (lootViewCondition.lastSearchType)
+            {
+                case UpdateDataType.Search:
+                    updateLootDataBySearch(lootViewCondition.lastSearchWord);
+                    break;
+                case UpdateDataType.Condition:
+                    updateDataByCondition(lootViewCondition.lastSearchWord, false);
+                    break;
+                case UpdateDataType.ThisMonth:
+                case UpdateDataType.All:
+                    updateLootDataByDate(lootViewCondition.lastSearchType);
+                    break;
+                default:
+                    // 起動時、期間指定、全削除の後は、いまの期間で表示しなおす
+                    updateLootDataByDate(UpdateDataType.Period);
+                    break;
+            }
+
+            restoreLootCurrentCell();
+            if (scrolledPosition > 0 && scrolledPosition < lootDataGridView.Rows.Count)
+            {
+                lootDataGridView.FirstDisplayedScrollingRowIndex = scrolledPosition;
+            }
+        }
+
+        #endregion ルート一覧の表示
+
+        #region ルートの期間とカレンダー
+
+        //検索や全期間の前に、カレンダーの太字と期間を消す(見つかったものから作り直す)
+        private void clearLootDate()
+        {
+            LootMonthCalendar.RemoveAllBoldedDates();
+            LootMonthCalendar.UpdateBoldedDates();
+            lootViewCondition.startDate = DateTime.Today;
+            lootViewCondition.endDate = DateTime.Today;
+        }
+
+        //カレンダーの選択を表示期間にする(カレンダーの変更による更新はしない)
+        private void setLootCalendarSelected()
+        {
+            isIgnoringByLootCalendarChanged = true;
+            LootMonthCalendar.SelectionRange = new SelectionRange(lootViewCondition.startDate.Date, lootViewCondition.endDate.Date);
+            isIgnoringByLootCalendarChanged = false;
+        }
+
+        //ルートのあった日
+        private HashSet<DateTime> getPlayedLootDates(EQ2LootManagerDBDataSet.LootDataDataTable dataTable)
+        {
+            HashSet<DateTime> playedDates = new HashSet<DateTime>();
+            foreach (DataRow row in dataTable.Rows)
+            {
+                playedDates.Add(row.Field<DateTime>("dateTime").Date);
+            }
+            return playedDates;
+        }
+
+        //atの前後minutes分を表示期間にする
+        private void setLootMinutes(double minutes, DateTime at)
+        {
+            lootViewCondition.startDate = at.AddMinutes(-minutes);
+            lootViewCondition.endDate = at.AddMinutes(minutes);
+        }
+
+        #endregion ルートの期間とカレンダー
+
+        #region ルートのセル
+
+        //選択中のセルの行の英語名(ないときは空文字列)
+        private string getNameInEnglish(string column, string englishColumn)
+        {
+            foreach (DataGridViewCell cell in lootDataGridView.SelectedCells)
+            {
+                return lootDataGridView.Rows[cell.RowIndex].Cells[englishColumn].Value.ToString();
+            }
+            return string.Empty;
+        }
+
+        //選択中のセルの行の日本語名(ないときは空文字列)
+        private string getNameInJapanese(string column, string englishColumn)
+        {
+            foreach (DataGridViewCell cell in lootDataGridView.SelectedCells)
+            {
+                string name = lootDataGridView.Rows[cell.RowIndex].Cells[column].Value.ToString();
+                if (Utility.isRatinText(name))
+                {
+                    return string.Empty;
+                }
+                return name;
+            }
+            return string.Empty;
+        }
+
+        private void CopyItemLinkToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DataGridView dgv = lootDataGridView;
+            foreach (DataGridViewCell c in dgv.SelectedCells)
+            {
+                Clipboard.SetDataObject(dgv.Rows[c.RowIndex].Cells["itemLinkDataGridViewTextBoxColumn"].Value, true);
+            }
+        }
+
+        #endregion ルートのセル
+
+        // キャラクター名
+        // データベースからのLotto結果の、必要と欲ばりを合わせたダイス平均を返す
+        private double getNBGLottoDiceAverage(string characterName)
+        {
+            var rolls = (from lottoRow in eQ2LootManagerDBDataSet.LottoData.AsEnumerable()
+                         join DataGridViewRow lootRow in lootDataGridView.Rows
+                             on new { a = (DateTime)lottoRow.Field<DateTime>("dateTime"),
+                                      b = (string)lottoRow.Field<string>("itemID") }
+                                 equals new { a = (DateTime)lootRow.Cells["dateTimeDataGridViewTextBoxColumn"].Value,
+                                              b = (string)lootRow.Cells["itemIDDataGridViewTextBoxColumn"].Value}
+                         where (string)lottoRow.Field<string>("characterName") == characterName &&
+                                ((string)lottoRow.Field<string>("nbg") == "必要" ||
+                                 (string)lottoRow.Field<string>("nbg") == "欲ばり") &&
+                                (int)lottoRow.Field<int>("roll") != 0
+                         select lottoRow.Field<int>("roll")).ToList();
+
+            if (rolls.Count > 0)
+            {
+                return rolls.Average();
+            }
+            else
+            {
+                return 0;
+            }
+        }
+    }
+}
