@@ -90,7 +90,7 @@ namespace EQ2LootManager
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(320, 103);
+            this.ClientSize = new System.Drawing.Size(320, 125);
             this.ControlBox = false;
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.readingProgressBar);

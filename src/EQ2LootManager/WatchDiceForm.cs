@@ -899,7 +899,7 @@ namespace EQ2LootManager
         {
             if ( Properties.Settings.Default.everquest2exePath != string.Empty )
             {
-                string filename = System.IO.Path.GetDirectoryName(Properties.Settings.Default.everquest2exePath) + "\\" + itemLinkFileName + ".txt";
+                string filename = System.IO.Path.GetDirectoryName(Properties.Settings.Default.everquest2exePath) + System.IO.Path.DirectorySeparatorChar + itemLinkFileName + ".txt";
                 outputCommandFile(filename, itemLink);
             }
         }
@@ -913,11 +913,11 @@ namespace EQ2LootManager
                 string parentFolder = System.IO.Path.GetDirectoryName(Properties.Settings.Default.everquest2exePath);
                 if ( outputRanResult.Count <= 15 )
                 {
-                    filename = parentFolder + "\\" + ranResultFileName + "1" + ".txt";
+                    filename = parentFolder + System.IO.Path.DirectorySeparatorChar + ranResultFileName + "1" + ".txt";
                 }
                 else
                 {
-                    filename = parentFolder + "\\" + ranResultFileName + "2" + ".txt";
+                    filename = parentFolder + System.IO.Path.DirectorySeparatorChar + ranResultFileName + "2" + ".txt";
                 }
                 outputCommandFile(filename, ranResult);
             }
@@ -952,8 +952,8 @@ namespace EQ2LootManager
                 string parentFolder = System.IO.Path.GetDirectoryName(Properties.Settings.Default.everquest2exePath);
 
                 string[] filename = {
-                parentFolder + "\\" + ranResultFileName + "1" + ".txt",
-                parentFolder + "\\" + ranResultFileName + "2" + ".txt" };
+                parentFolder + System.IO.Path.DirectorySeparatorChar + ranResultFileName + "1" + ".txt",
+                parentFolder + System.IO.Path.DirectorySeparatorChar + ranResultFileName + "2" + ".txt" };
                 outputRanResult.Clear();
                 foreach ( string file in filename )
                 {
@@ -980,7 +980,7 @@ namespace EQ2LootManager
             {
                 string parentFolder = System.IO.Path.GetDirectoryName(Properties.Settings.Default.everquest2exePath);
 
-                string file = parentFolder + "\\" + itemLinkFileName + ".txt";
+                string file = parentFolder + System.IO.Path.DirectorySeparatorChar + itemLinkFileName + ".txt";
                 outputRanResult.Clear();
                 try
                 {
@@ -1014,7 +1014,7 @@ namespace EQ2LootManager
             {
                 string parentFolder = System.IO.Path.GetDirectoryName(Properties.Settings.Default.everquest2exePath);
 
-                string filename = parentFolder + "\\" + itemLinkFileName + ".txt";
+                string filename = parentFolder + System.IO.Path.DirectorySeparatorChar + itemLinkFileName + ".txt";
                 try
                 {
                     using ( System.IO.StreamWriter sw
@@ -1047,7 +1047,7 @@ namespace EQ2LootManager
 
                 try
                 {
-                    filename = parentFolder + "\\" + ranResultFileName + "1" + ".txt";
+                    filename = parentFolder + System.IO.Path.DirectorySeparatorChar + ranResultFileName + "1" + ".txt";
                     if ( 0 < outputRanResult.Count )
                     {
                         using ( System.IO.StreamWriter sw
@@ -1069,7 +1069,7 @@ namespace EQ2LootManager
                     }
                     if ( outputRanResult.Count > 15 )
                     {
-                        filename = parentFolder + "\\" + ranResultFileName + "2" + ".txt";
+                        filename = parentFolder + System.IO.Path.DirectorySeparatorChar + ranResultFileName + "2" + ".txt";
                         using ( System.IO.StreamWriter sw
                             = new System.IO.StreamWriter(filename, false, System.Text.Encoding.GetEncoding("UTF-8")) )
                         {

@@ -42,8 +42,7 @@ public abstract class Form1TestBase : IDisposable
     }
 
     /// <summary>
-    /// ユーザー設定をすべて既定値にし、Form1 が起動で読むもののうち既定値では困る3つを変える:
-    /// FirstLoad (お知らせの窓を出さない)、warRune と spellBook (「…のみ」の絞り込みを外す)。
+    /// ユーザー設定をすべて既定値にし、FirstLoad だけ変える (お知らせの窓を出さない)。
     /// </summary>
     protected static void resetSettings()
     {
@@ -55,8 +54,6 @@ public abstract class Form1TestBase : IDisposable
             }
         }
         Settings.Default.FirstLoad = false;
-        Settings.Default.warRune = false;
-        Settings.Default.spellBook = false;
     }
 
     /// <summary>プログラムと同じく Form1 を作って表示する (Form1_Load が走る)。</summary>

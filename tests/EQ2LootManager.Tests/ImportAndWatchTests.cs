@@ -220,6 +220,10 @@ public class ImportAndWatchTests : Form1TestBase
         Assert.True(waitFor(() => cells(chatGrid, "textChatDataGridViewTextBoxColumn").Contains("hello everyone")));
         Assert.Contains("[翻訳] こんにちは みなさん", privateField<TextBox>(field<Form>("watchingChatForm"), "chatTextBox").Text);
         Assert.InRange(field<ViewCondition>("chatViewCondition").startDate, DateTime.Now.AddMinutes(-31), DateTime.Now.AddMinutes(-29));
+        // 翻訳監視ウィンドウを閉じると、メニューのチェックが外れる
+        field<Form>("watchingChatForm").Close();
+        Assert.True(waitFor(() => !field<ToolStripMenuItem>("showWatchingChatToolStripMenuItem").Checked));
+        Assert.Null(field<Form>("watchingChatForm"));
 
         // 自動更新を切ると、データベースには入り、表示更新ボタンが赤くなる
         field<ToolStripMenuItem>("lootAutoUpdateToolStripMenuItem").Checked = false;
@@ -263,9 +267,9 @@ public class ImportAndWatchTests : Form1TestBase
         Assert.Equal(new[] { "1 Buls 90", "2 Khael 71", "2 Lendrom 71", "4 Aldo 35" }, ranked.OrderBy(l => l));
         Assert.Equal("Hoop of War\na fractured shard\n", privateField<RichTextBox>(diceForm, "openChestItemTextBox").Text);
         // マクロのファイルは EverQuest2.exe の横に書く
-        string ranResult = File.ReadAllText(exeFolder + "\\" + "clockworklog_ranresult1.txt");
+        string ranResult = File.ReadAllText(Path.Combine(exeFolder, "clockworklog_ranresult1.txt"));
         Assert.Contains("gsay 1 Buls 90", ranResult);
         Assert.Contains("gsay 4 Aldo 35", ranResult);
-        Assert.Contains(@"gsay \aITEM 33 3:a fractured shard\/a", File.ReadAllText(exeFolder + "\\" + "clockworklog_itemlink.txt"));
+        Assert.Contains(@"gsay \aITEM 33 3:a fractured shard\/a", File.ReadAllText(Path.Combine(exeFolder, "clockworklog_itemlink.txt")));
     }
 }

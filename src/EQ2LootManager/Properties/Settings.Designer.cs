@@ -404,39 +404,34 @@ namespace EQ2LootManager.Properties {
             set { this["outputChatType"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("https://eq2.fandom.com/wiki/Special:Search?search=")]
         public string EQ2WikiSearchURL {
             get { return ((string)(this["EQ2WikiSearchURL"])); }
-            set { this["EQ2WikiSearchURL"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("&fulltext=Search")]
         public string EQ2WikiSearchPrefix {
             get { return ((string)(this["EQ2WikiSearchPrefix"])); }
-            set { this["EQ2WikiSearchPrefix"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("https://wikiwiki.jp/eq2/?cmd=search&word=")]
         public string EQ2WikijpSearchURL {
             get { return ((string)(this["EQ2WikijpSearchURL"])); }
-            set { this["EQ2WikijpSearchURL"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("https://eq2.zam.com/search.html?q=")]
         public string EQ2ZAMSearchURL {
             get { return ((string)(this["EQ2ZAMSearchURL"])); }
-            set { this["EQ2ZAMSearchURL"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("https://github.com/search?q=Clockwork+Log+for+EQ2")]
         public string WebsiteURL {
             get { return ((string)(this["WebsiteURL"])); }
-            set { this["WebsiteURL"] = value; }
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
