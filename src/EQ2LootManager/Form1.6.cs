@@ -50,13 +50,13 @@ namespace EQ2LootManager
 
             // ツリーを作り直す(選択されたノードはなくなるので、チェックボックスフィルターだけに戻す)
             lootDataBindingSource.Filter = expressionByLootFilterCheckBox;
-            setLootTreeView(treeView1, rows, "characterName", "placeName");
-            setLootTreeView(treeView2, rows, "placeName", "characterName");
-            setLootTreeView(treeView3, rows, "placeName", "itemName");
-            setLootTreeView(treeView4, rows, "placeName", "from");
+            setTreeView(treeView1, rows, "characterName", "placeName", lootTreeItemCountCheckBox, lootSecondTreeItemCheckBox, false);
+            setTreeView(treeView2, rows, "placeName", "characterName", lootTreeItemCountCheckBox, lootSecondTreeItemCheckBox, false);
+            setTreeView(treeView3, rows, "placeName", "itemName", lootTreeItemCountCheckBox, lootSecondTreeItemCheckBox, false);
+            setTreeView(treeView4, rows, "placeName", "from", lootTreeItemCountCheckBox, lootSecondTreeItemCheckBox, false);
 
             // 最後に選択したノードを選択しなおす(AfterSelectでグリッドが絞り込まれる)
-            TreeNode node = findLootNode(lastSelectedLootNodePath);
+            TreeNode node = findTreeNode(lootTreeViewTabControl, lastSelectedLootNodePath);
             if (node != null)
             {
                 node.TreeView.SelectedNode = node;
@@ -93,32 +93,36 @@ namespace EQ2LootManager
             setLootNumPerRank();
         }
 
-        //ツリーを「1階層目 → 2階層目」で作る。ノードのNameに値、Textに表示(件数つき)
-        private void setLootTreeView(TreeView treeView, DataRow[] rows, string firstColumn, string secondColumn)
+        //ツリーを「1階層目 → 2階層目」で作る。ノードのNameに値、Textに表示(件数つき)。
+        //skipEmpty のときは名前のない行を出さない。ルートとチャットのタブで使う
+        private void setTreeView(TreeView treeView, DataRow[] rows, string firstColumn, string secondColumn,
+            CheckBox countCheckBox, CheckBox secondCheckBox, bool skipEmpty)
         {
             treeView.BeginUpdate();
             treeView.Nodes.Clear();
 
             var firstGroups =
                 from row in rows
+                where !skipEmpty || row[firstColumn].ToString() != string.Empty
                 group row by row[firstColumn].ToString() into g
                 orderby g.Key
                 select g;
 
             foreach (var firstGroup in firstGroups)
             {
-                TreeNode firstNode = treeView.Nodes.Add(firstGroup.Key, getLootNodeText(firstGroup.Key, firstGroup.Count()));
-                if (!lootSecondTreeItemCheckBox.Checked)
+                TreeNode firstNode = treeView.Nodes.Add(firstGroup.Key, getTreeNodeText(firstGroup.Key, firstGroup.Count(), countCheckBox));
+                if (!secondCheckBox.Checked)
                 {
                     var secondGroups =
                         from row in firstGroup
+                        where !skipEmpty || row[secondColumn].ToString() != string.Empty
                         group row by row[secondColumn].ToString() into g
                         orderby g.Key
                         select g;
 
                     foreach (var secondGroup in secondGroups)
                     {
-                        firstNode.Nodes.Add(secondGroup.Key, getLootNodeText(secondGroup.Key, secondGroup.Count()));
+                        firstNode.Nodes.Add(secondGroup.Key, getTreeNodeText(secondGroup.Key, secondGroup.Count(), countCheckBox));
                     }
                 }
             }
@@ -126,9 +130,9 @@ namespace EQ2LootManager
         }
 
         //ノードの表示文字列「名前 (件数)」、件数を省略するときは名前だけ
-        private string getLootNodeText(string name, int count)
+        private string getTreeNodeText(string name, int count, CheckBox countCheckBox)
         {
-            if (lootTreeItemCountCheckBox.Checked)
+            if (countCheckBox.Checked)
             {
                 return name;
             }
@@ -136,13 +140,13 @@ namespace EQ2LootManager
         }
 
         //「タブ名\1階層目[\2階層目]」のパスからノードを探す
-        private TreeNode findLootNode(string nodePath)
+        private TreeNode findTreeNode(TabControl tabControl, string nodePath)
         {
             if (string.IsNullOrEmpty(nodePath))
             {
                 return null;
             }
-            foreach (TabPage tabPage in lootTreeViewTabControl.TabPages)
+            foreach (TabPage tabPage in tabControl.TabPages)
             {
                 TreeView treeView = tabPage.Controls.OfType<TreeView>().FirstOrDefault();
                 if (treeView == null || !nodePath.StartsWith(tabPage.Text + treeView.PathSeparator))
@@ -167,28 +171,36 @@ namespace EQ2LootManager
             return null;
         }
 
-        //ツリーで選択したノードの行だけを、チェックボックスフィルターの中で表示する
-        private void filterLootDataGridViewByTreeSelect(TreeViewEventArgs e, string tabName, string firstColumn, string secondColumn)
+        //選択したノードの行だけを表す行フィルター (チェックボックスフィルターの中で)。nodePath にノードのパスを返す
+        private string getTreeSelectExpression(TreeNode node, string tabName, string firstColumn, string secondColumn,
+            string checkBoxExpression, out string nodePath)
         {
-            TreeNode node = e.Node;
             string expression;
             if (node.Parent == null)
             {
                 expression = "[" + firstColumn + "] = '" + node.Name.Replace("'", "''") + "'";
-                lastSelectedLootNodePath = tabName + node.TreeView.PathSeparator + node.Name;
+                nodePath = tabName + node.TreeView.PathSeparator + node.Name;
             }
             else
             {
                 expression = "[" + firstColumn + "] = '" + node.Parent.Name.Replace("'", "''") + "'"
                     + " AND [" + secondColumn + "] = '" + node.Name.Replace("'", "''") + "'";
-                lastSelectedLootNodePath = tabName + node.TreeView.PathSeparator + node.Parent.Name
+                nodePath = tabName + node.TreeView.PathSeparator + node.Parent.Name
                     + node.TreeView.PathSeparator + node.Name;
             }
 
-            if (!string.IsNullOrEmpty(expressionByLootFilterCheckBox))
+            if (!string.IsNullOrEmpty(checkBoxExpression))
             {
-                expression = "(" + expressionByLootFilterCheckBox + ") AND " + expression;
+                expression = "(" + checkBoxExpression + ") AND " + expression;
             }
+            return expression;
+        }
+
+        //ツリーで選択したノードの行だけを、チェックボックスフィルターの中で表示する
+        private void filterLootDataGridViewByTreeSelect(TreeViewEventArgs e, string tabName, string firstColumn, string secondColumn)
+        {
+            string expression = getTreeSelectExpression(e.Node, tabName, firstColumn, secondColumn,
+                expressionByLootFilterCheckBox, out lastSelectedLootNodePath);
             lootDataBindingSource.Filter = expression;
 
             // ルート毎の取得数を算出

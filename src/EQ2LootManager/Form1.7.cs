@@ -259,14 +259,14 @@ namespace EQ2LootManager
 
             // ツリーを作り直す(選択されたノードはなくなるので、チェックボックスフィルターだけに戻す)
             chatDataBindingSource.Filter = expressionByChatFilterCheckBox;
-            setChatTreeView(chatFromTreeView, rows, "fromName", "toName");
-            setChatTreeView(chatToTreeView, rows, "toName", "fromName");
-            setChatTreeView(chatZoneTreeView, rows, "zone", "fromName");
+            setTreeView(chatFromTreeView, rows, "fromName", "toName", chatTreeItemCountCheckBox, chatSecondTreeItemCheckBox, true);
+            setTreeView(chatToTreeView, rows, "toName", "fromName", chatTreeItemCountCheckBox, chatSecondTreeItemCheckBox, true);
+            setTreeView(chatZoneTreeView, rows, "zone", "fromName", chatTreeItemCountCheckBox, chatSecondTreeItemCheckBox, true);
 
             setChannelList();
 
             // 最後に選択したノードを選択しなおす(AfterSelectでグリッドが絞り込まれる)
-            TreeNode node = findChatNode(lastSelectedChatNodePath);
+            TreeNode node = findTreeNode(chatTreeViewTabControl, lastSelectedChatNodePath);
             if (node != null)
             {
                 node.TreeView.SelectedNode = node;
@@ -279,104 +279,11 @@ namespace EQ2LootManager
             setChatDataNum();
         }
 
-        //ツリーを「1階層目 → 2階層目」で作る。ノードのNameに値、Textに表示(件数つき)。名前のない行は出さない
-        private void setChatTreeView(TreeView treeView, DataRow[] rows, string firstColumn, string secondColumn)
-        {
-            treeView.BeginUpdate();
-            treeView.Nodes.Clear();
-
-            var firstGroups =
-                from row in rows
-                where row[firstColumn].ToString() != string.Empty
-                group row by row[firstColumn].ToString() into g
-                orderby g.Key
-                select g;
-
-            foreach (var firstGroup in firstGroups)
-            {
-                TreeNode firstNode = treeView.Nodes.Add(firstGroup.Key, getChatNodeText(firstGroup.Key, firstGroup.Count()));
-                if (!chatSecondTreeItemCheckBox.Checked)
-                {
-                    var secondGroups =
-                        from row in firstGroup
-                        where row[secondColumn].ToString() != string.Empty
-                        group row by row[secondColumn].ToString() into g
-                        orderby g.Key
-                        select g;
-
-                    foreach (var secondGroup in secondGroups)
-                    {
-                        firstNode.Nodes.Add(secondGroup.Key, getChatNodeText(secondGroup.Key, secondGroup.Count()));
-                    }
-                }
-            }
-            treeView.EndUpdate();
-        }
-
-        //ノードの表示文字列「名前 (件数)」、件数を省略するときは名前だけ
-        private string getChatNodeText(string name, int count)
-        {
-            if (chatTreeItemCountCheckBox.Checked)
-            {
-                return name;
-            }
-            return name + " (" + count.ToString() + ")";
-        }
-
-        //「タブ名\1階層目[\2階層目]」のパスからノードを探す
-        private TreeNode findChatNode(string nodePath)
-        {
-            if (string.IsNullOrEmpty(nodePath))
-            {
-                return null;
-            }
-            foreach (TabPage tabPage in chatTreeViewTabControl.TabPages)
-            {
-                TreeView treeView = tabPage.Controls.OfType<TreeView>().FirstOrDefault();
-                if (treeView == null || !nodePath.StartsWith(tabPage.Text + treeView.PathSeparator))
-                {
-                    continue;
-                }
-                string[] names = nodePath.Substring(tabPage.Text.Length + treeView.PathSeparator.Length)
-                    .Split(new string[] { treeView.PathSeparator }, StringSplitOptions.None);
-                TreeNodeCollection nodes = treeView.Nodes;
-                TreeNode node = null;
-                foreach (string name in names)
-                {
-                    node = nodes[name];
-                    if (node == null)
-                    {
-                        return null;
-                    }
-                    nodes = node.Nodes;
-                }
-                return node;
-            }
-            return null;
-        }
-
         //ツリーで選択したノードの行だけを、チェックボックスフィルターの中で表示する
         private void filterChatDataGridViewByTreeSelect(TreeViewEventArgs e, string tabName, string firstColumn, string secondColumn)
         {
-            TreeNode node = e.Node;
-            string expression;
-            if (node.Parent == null)
-            {
-                expression = "[" + firstColumn + "] = '" + node.Name.Replace("'", "''") + "'";
-                lastSelectedChatNodePath = tabName + node.TreeView.PathSeparator + node.Name;
-            }
-            else
-            {
-                expression = "[" + firstColumn + "] = '" + node.Parent.Name.Replace("'", "''") + "'"
-                    + " AND [" + secondColumn + "] = '" + node.Name.Replace("'", "''") + "'";
-                lastSelectedChatNodePath = tabName + node.TreeView.PathSeparator + node.Parent.Name
-                    + node.TreeView.PathSeparator + node.Name;
-            }
-
-            if (!string.IsNullOrEmpty(expressionByChatFilterCheckBox))
-            {
-                expression = "(" + expressionByChatFilterCheckBox + ") AND " + expression;
-            }
+            string expression = getTreeSelectExpression(e.Node, tabName, firstColumn, secondColumn,
+                expressionByChatFilterCheckBox, out lastSelectedChatNodePath);
             chatDataBindingSource.Filter = expression;
 
             setChatDataNum();
