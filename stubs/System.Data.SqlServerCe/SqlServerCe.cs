@@ -32,11 +32,6 @@ namespace System.Data.SqlServerCe
             connection.Open();
         }
 
-        public void Close()
-        {
-            connection.Close();
-        }
-
         public void Dispose()
         {
             connection.Dispose();
