@@ -330,6 +330,13 @@ namespace EQ2LootManager
             }
         }
 
+        // サブメニューを持つ項目のチェックを切り替える (Mono はその CheckOnClick を無視する)
+        private void dropDownMenuItemCheck_Click(object sender, EventArgs e)
+        {
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            item.Checked = !item.Checked;
+        }
+
         private void renewButton_Click(object sender, EventArgs e)
         {
             updateLootDataGridView();
@@ -356,6 +363,11 @@ namespace EQ2LootManager
             {
                 dgv.ClearSelection();
                 dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
+                // Mono は列のメニューを開かず CellContextMenuStripNeeded も起こさないので、グリッドのメニューにする
+                DataGridViewCellContextMenuStripNeededEventArgs args = new DataGridViewCellContextMenuStripNeededEventArgs(e.ColumnIndex, e.RowIndex);
+                args.ContextMenuStrip = dgv.Columns[e.ColumnIndex].ContextMenuStrip;
+                lootDataGridView_CellContextMenuStripNeeded(dgv, args);
+                dgv.ContextMenuStrip = args.ContextMenuStrip;
             }
         }
 

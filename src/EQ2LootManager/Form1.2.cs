@@ -356,6 +356,12 @@ namespace EQ2LootManager
 
         private void applicationClosing()
         {
+            // Mono の Application.Exit は FormClosing をまた起こすので、一度だけ行う
+            if (applicationClosed)
+            {
+                return;
+            }
+            applicationClosed = true;
             if (logFileWatcher != null)
             {
                 logFileWatcher.close();

@@ -386,6 +386,11 @@ namespace EQ2LootManager
             {
                 targetDataGridView.ClearSelection();
                 targetDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = true;
+                // Mono は列のメニューを開かず CellContextMenuStripNeeded も起こさないので、グリッドのメニューにする
+                var args = new DataGridViewCellContextMenuStripNeededEventArgs(e.ColumnIndex, e.RowIndex);
+                args.ContextMenuStrip = targetDataGridView.Columns[e.ColumnIndex].ContextMenuStrip;
+                chatDataGridView_CellContextMenuStripNeeded(targetDataGridView, args);
+                targetDataGridView.ContextMenuStrip = args.ContextMenuStrip;
             }
         }
 

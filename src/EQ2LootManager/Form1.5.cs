@@ -491,13 +491,13 @@ namespace EQ2LootManager
             // 
             // lootAutoUpdateToolStripMenuItem
             // 
-            this.lootAutoUpdateToolStripMenuItem.CheckOnClick = true;
             this.lootAutoUpdateToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.lootAutoUpdateOverNumToolStripMenuItem});
             this.lootAutoUpdateToolStripMenuItem.Name = "lootAutoUpdateToolStripMenuItem";
             this.lootAutoUpdateToolStripMenuItem.Size = new System.Drawing.Size(208, 22);
             this.lootAutoUpdateToolStripMenuItem.Text = "ルート表示を自動更新";
             this.lootAutoUpdateToolStripMenuItem.CheckedChanged += new System.EventHandler(this.RenewDataToolStripMenuItem_CheckedChanged);
+            this.lootAutoUpdateToolStripMenuItem.Click += new System.EventHandler(this.dropDownMenuItemCheck_Click);
             // 
             // lootAutoUpdateOverNumToolStripMenuItem
             // 
@@ -512,7 +512,6 @@ namespace EQ2LootManager
             // chatAutoUpdateToolStripMenuItem
             // 
             this.chatAutoUpdateToolStripMenuItem.Checked = global::EQ2LootManager.Properties.Settings.Default.chatAutoUpdateChecked;
-            this.chatAutoUpdateToolStripMenuItem.CheckOnClick = true;
             this.chatAutoUpdateToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.chatAutoUpdatePeriodToolStripMenuItem,
             this.chatAutoUpdateOvernumToolStripMenuItem});
@@ -520,6 +519,7 @@ namespace EQ2LootManager
             this.chatAutoUpdateToolStripMenuItem.Size = new System.Drawing.Size(208, 22);
             this.chatAutoUpdateToolStripMenuItem.Text = "チャット表示を自動更新";
             this.chatAutoUpdateToolStripMenuItem.CheckedChanged += new System.EventHandler(this.chatAutoUpdateToolStripMenuItem_CheckedChanged);
+            this.chatAutoUpdateToolStripMenuItem.Click += new System.EventHandler(this.dropDownMenuItemCheck_Click);
             // 
             // chatAutoUpdatePeriodToolStripMenuItem
             // 
@@ -547,13 +547,13 @@ namespace EQ2LootManager
             // 
             // showWatchDiceFormToolStripMenuItem
             // 
-            this.showWatchDiceFormToolStripMenuItem.CheckOnClick = true;
             this.showWatchDiceFormToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.diceLogFormAlwaysOnTopToolStripMenuItem});
             this.showWatchDiceFormToolStripMenuItem.Name = "showWatchDiceFormToolStripMenuItem";
             this.showWatchDiceFormToolStripMenuItem.Size = new System.Drawing.Size(208, 22);
             this.showWatchDiceFormToolStripMenuItem.Text = "/ran監視ウィンドウ常駐";
             this.showWatchDiceFormToolStripMenuItem.CheckedChanged += new System.EventHandler(this.showWatchDiceFormToolStripMenuItem_CheckedChanged);
+            this.showWatchDiceFormToolStripMenuItem.Click += new System.EventHandler(this.dropDownMenuItemCheck_Click);
             // 
             // diceLogFormAlwaysOnTopToolStripMenuItem
             // 

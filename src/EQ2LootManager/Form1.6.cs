@@ -99,6 +99,7 @@ namespace EQ2LootManager
             CheckBox countCheckBox, CheckBox secondCheckBox, bool skipEmpty)
         {
             treeView.BeginUpdate();
+            treeView.SelectedNode = null; // Mono の Clear は次のノードを選んで AfterSelect を起こす
             treeView.Nodes.Clear();
 
             var firstGroups =

@@ -389,6 +389,9 @@ namespace EQ2LootManager
         // ログデータのカレンダー変更による更新を無視するかどうか
         private bool isIgnoringByLootCalendarChanged = false;
 
+        // 終了処理を済ませたかどうか
+        private bool applicationClosed = false;
+
         // ログデータの文字列とカーソル位置保存用
         private string currentLootLine;
         private int currentLootLineCol;

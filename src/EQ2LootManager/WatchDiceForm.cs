@@ -378,6 +378,10 @@ namespace EQ2LootManager
             this.chatTypeComboBox.Items.Add("ooc");
             this.chatTypeComboBox.Items.Add("guildsay");
             this.chatTypeComboBox.SelectedItem = Properties.Settings.Default.outputChatType;
+            if (this.chatTypeComboBox.SelectedItem == null) // Mono は読まれていない設定を空で保存する
+            {
+                this.chatTypeComboBox.SelectedItem = Properties.Settings.Default.Properties["outputChatType"].DefaultValue;
+            }
 
             outputRanResult = new List<string>();
             showWatchingStateText();

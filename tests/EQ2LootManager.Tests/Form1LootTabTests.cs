@@ -105,6 +105,8 @@ public class Form1LootTabTests : Form1TestBase
         characterTree.SelectedNode = characterTree.Nodes["Aldo"];
         Application.DoEvents();
         Assert.Equal(new[] { "Sword", "Shield", "Helm" }, cells(grid, "itemNameDataGridViewTextBoxColumn"));
+        call("renewButton_Click", null, EventArgs.Empty);
+        Assert.Equal(new[] { "Sword", "Shield", "Helm" }, cells(grid, "itemNameDataGridViewTextBoxColumn"));
         characterTree.SelectedNode = characterTree.Nodes["Aldo"].Nodes["Qeynos"];
         Application.DoEvents();
         Assert.Equal(new[] { "Helm" }, cells(grid, "itemNameDataGridViewTextBoxColumn"));
@@ -201,8 +203,11 @@ public class Form1LootTabTests : Form1TestBase
         showForm();
         field<CheckBox>("checkBox12").Checked = false;   // クジなしを隠す
 
-        grid.ClearSelection();
-        grid.Rows[1].Cells["itemNameDataGridViewTextBoxColumn"].Selected = true;
+        // 右クリックでセルを選び、列のメニューをグリッドのメニューにする (Mono は列のメニューを開かない)
+        call("lootDataGridView_CellMouseDown", grid, new DataGridViewCellMouseEventArgs(grid.Columns["itemNameDataGridViewTextBoxColumn"].Index, 1, 0, 0,
+            new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+        Assert.Same(field<ContextMenuStrip>("itemNameContextMenuStrip"), grid.ContextMenuStrip);
+        Assert.False(field<ToolStripMenuItem>("CopyItemInJapanseToolStripMenuItem").Enabled);
         call("CopyItemLinkToolStripMenuItem_Click", null, EventArgs.Empty);
         Assert.Equal(grid.Rows[1].Cells["itemLinkDataGridViewTextBoxColumn"].Value, Clipboard.GetText());
         Assert.EndsWith(":Velium Shard\\/a", Clipboard.GetText());

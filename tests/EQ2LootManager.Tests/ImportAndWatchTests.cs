@@ -226,8 +226,8 @@ public class ImportAndWatchTests : Form1TestBase
         Assert.Null(field<Form>("watchingChatForm"));
 
         // 自動更新を切ると、データベースには入り、表示更新ボタンが赤くなる
-        field<ToolStripMenuItem>("lootAutoUpdateToolStripMenuItem").Checked = false;
-        field<ToolStripMenuItem>("chatAutoUpdateToolStripMenuItem").Checked = false;
+        field<ToolStripMenuItem>("lootAutoUpdateToolStripMenuItem").PerformClick();
+        field<ToolStripMenuItem>("chatAutoUpdateToolStripMenuItem").PerformClick();
         append(line(DateTime.Now, @"You loot \aITEM 22 2:Hoop of War\/a from the Exquisite Chest of Zylphax."));
         Assert.True(waitFor(() => field<Button>("renewButton").ForeColor.ToArgb() == Color.Red.ToArgb()));
         Assert.Equal(2, storedLoot().Rows.Count);
@@ -246,6 +246,7 @@ public class ImportAndWatchTests : Form1TestBase
         File.WriteAllText(Settings.Default.everquest2exePath, "");
         Settings.Default.commandFileEnable = true;
         Settings.Default.ShowWatchDiceForm = true;
+        Settings.Default.outputChatType = string.Empty;   // Mono が空で保存した設定
         File.WriteAllLines(logFile, new[] { line(DateTime.Now.AddMinutes(-5), "You have entered Antonica.") });
         showForm();
         startWatching();
