@@ -135,22 +135,22 @@ namespace EQ2LootManager
                 switch ( r.Key )
                 {
                     case "Exquisite Chest":
-                        lootNumPerRank[0] = r.rowCount;
+                        lootNumPerRank[0] += r.rowCount;
                         break;
                     case "精巧な箱":
-                        lootNumPerRank[0] = r.rowCount;
+                        lootNumPerRank[0] += r.rowCount;
                         break;
                     case "Ornate Chest":
-                        lootNumPerRank[1] = r.rowCount;
+                        lootNumPerRank[1] += r.rowCount;
                         break;
                     case "精緻な箱":
-                        lootNumPerRank[1] = r.rowCount;
+                        lootNumPerRank[1] += r.rowCount;
                         break;
                     case "Treasure Chest":
-                        lootNumPerRank[2] = r.rowCount;
+                        lootNumPerRank[2] += r.rowCount;
                         break;
                     case "トレジャー宝箱":
-                        lootNumPerRank[2] = r.rowCount;
+                        lootNumPerRank[2] += r.rowCount;
                         break;
                     case "死体":
                         lootNumPerRank[4] = r.rowCount;
@@ -159,13 +159,13 @@ namespace EQ2LootManager
                         lootNumPerRank[5] = r.rowCount;
                         break;
                     case "小さな宝箱":
-                        lootNumPerRank[3] = r.rowCount;
+                        lootNumPerRank[3] += r.rowCount;
                         break;
                     case "Small Chest":
-                        lootNumPerRank[3] = r.rowCount;
+                        lootNumPerRank[3] += r.rowCount;
                         break;
                     case "小さな箱":
-                        lootNumPerRank[3] = r.rowCount;
+                        lootNumPerRank[3] += r.rowCount;
                         break;
                     case "特殊":
                         lootNumPerRank[6] = r.rowCount;
@@ -212,7 +212,7 @@ namespace EQ2LootManager
             {
                 ranParticipateRateLabel.Text = "- %";
             }
-            if (needTotalNum != 0)
+            if (nbgTotalNum != 0)
             {
                 needParticipateRateLabel.Text = ((double)100*needParticipateNum / nbgTotalNum).ToString("0.0") + "%";
             }
@@ -220,7 +220,7 @@ namespace EQ2LootManager
             {
                 needParticipateRateLabel.Text = "- %";
             }
-            if (greedTotalNum != 0)
+            if (nbgTotalNum != 0)
             {
                 greedParticipateRateLabel.Text = ((double)100*greedParticipateNum / nbgTotalNum).ToString("0.0") + "%";
             }

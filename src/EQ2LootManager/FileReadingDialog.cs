@@ -17,6 +17,8 @@ namespace EQ2LootManager
         private EQ2LootManagerDBDataSetTableAdapters.LottoDataTableAdapter lottoTableAdapter;
         private EQ2LootManagerChatDBDataSetTableAdapters.ChatDataTableAdapter chatTableAdapter;
         private LootLogParser lootLogParser;
+        // lootLogParser が読んでいるファイル
+        private string parsingFileName;
         private WatchDiceLog ranDiceLog;
         private WatchDiceLog nbgDiceLog;
         private Table table;
@@ -188,6 +190,12 @@ namespace EQ2LootManager
             if (logLine.pattern == "NBGDiceStart")
             {//新たにNBG開始判定が出た場合は、ログクリアしておく。
                 nbgDiceLog.clearText();
+            }
+
+            if (logLine.fileName != parsingFileName)
+            {//ファイルごとに座標なしから始める(前のファイルの現在地を持ち越さない)
+                lootLogParser = new LootLogParser();
+                parsingFileName = logLine.fileName;
             }
 
             LogData logData = lootLogParser.setLogData(logLine);

@@ -88,6 +88,12 @@ namespace EQ2LootManager
             {
                 personalStatisticsComboBox.SelectedItem = selectedCharacter;
             }
+            else
+            {
+                // 選んでいたキャラクターがいなくなったら、行のないキャラクターと同じ表示にし、占いは出さない
+                setPersonalStatistics(string.Empty);
+                uranaiLabel.Text = string.Empty;
+            }
 
             // ルート毎の取得数を算出
             setLootNumPerRank();

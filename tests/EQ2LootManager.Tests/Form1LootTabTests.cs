@@ -41,6 +41,13 @@ public class Form1LootTabTests : Form1TestBase
         Assert.Equal(new[] { "Hoop of War", "Velium Shard", "Fang" }, cells(grid, "itemNameDataGridViewTextBoxColumn"));
         Assert.Equal(new[] { "1件", "1件", "0件", "0件", "1件", "0件", "0件", "3件" },
             new[] { "label11", "label12", "label13", "label14", "label15", "label16", "label17", "totalDataNumLabel" }.Select(l => field<Label>(l).Text));
+
+        // 同じランクの英語名と日本語名の行は足して数える
+        addLoot(today.AddHours(12), "Buls", "Jade Ring", "精巧な箱");
+        addLoot(today.AddHours(13), "Buls", "Ruby", "Ornate Chest");
+        call("updateLootDataByDate", UpdateDataType.ThisMonth);
+        Assert.Equal(new[] { "2件", "2件", "0件", "0件", "1件", "0件", "0件", "5件" },
+            new[] { "label11", "label12", "label13", "label14", "label15", "label16", "label17", "totalDataNumLabel" }.Select(l => field<Label>(l).Text));
     }
 
     [Fact]
@@ -172,6 +179,20 @@ public class Form1LootTabTests : Form1TestBase
         characters.SelectedItem = "Cid";
         Application.DoEvents();
         Assert.Equal("-", field<Label>("nbgAverageLabel").Text);
+
+        // 欲ばりを選んで必要に負けたクジだけを表示する。選んでいた Cid はいないので、その数も占いも残さない
+        addLoot(today.AddHours(6), "Buls", "Lance", lootPattern: "必要", roll: 90);
+        addDice(today.AddHours(6), "Lance", dice("Buls", "必要", 90), dice("Khael", "欲ばり", 50));
+        field<TextBox>("lootSearchTextBox").Text = "Lance";
+        call("Searchbutton_Click", null, EventArgs.Empty);
+        Assert.Equal(string.Empty, characters.Text);
+        Assert.Equal("0回/1回", field<Label>("nbgParticipateNumLabel").Text);
+        Assert.Equal(string.Empty, field<Label>("uranaiLabel").Text);
+        // 欲ばりの参加率は必要と欲ばりのクジの総数で割る
+        characters.SelectedItem = "Khael";
+        Application.DoEvents();
+        Assert.Equal(new[] { "1回/1回", rate(100) },
+            new[] { "greedParticipateNumLabel", "greedParticipateRateLabel" }.Select(l => field<Label>(l).Text));
     }
 
     [Fact]
