@@ -141,7 +141,10 @@ public class ConditionTests : IDisposable
             control<Button>(form, "allFiltersCheckButton").PerformClick();
             control<CheckBox>(form, "needCheckBox").Checked = true;
             control<Button>(form, "saveConditionButton").PerformClick();
-            Assert.Equal(new object[] { "狩り" }, control<ComboBox>(form, "conditionsComboBox").Items.Cast<object>());
+            control<ComboBox>(form, "conditionsComboBox").Text = "今週分";
+            control<RadioButton>(form, "thisWeekRadioButton").Checked = true;
+            control<Button>(form, "saveConditionButton").PerformClick();
+            Assert.Equal(new object[] { "狩り", "今週分" }, control<ComboBox>(form, "conditionsComboBox").Items.Cast<object>());
         }
 
         var saved = new ConditionSet();
@@ -157,8 +160,7 @@ public class ConditionTests : IDisposable
         {
             form.Show();
             Assert.True(control<CheckBox>(form, "enableDateCheckBox").Checked);
-            // 期間のラジオボタンは Select() で選ばれる (Windows ではフォーカスでチェックが付くが、Mono では付かない)
-            Assert.Same(control<RadioButton>(form, "specifiedDateRadioButton"), form.ActiveControl);
+            Assert.True(control<RadioButton>(form, "specifiedDateRadioButton").Checked);
             Assert.Equal(new DateTime(2011, 9, 10), control<DateTimePicker>(form, "startDateTimePicker").Value.Date);
             Assert.Equal(new DateTime(2011, 9, 17), control<DateTimePicker>(form, "endDateTimePicker").Value.Date);
             Assert.Equal(new[] { true, false }, new[] { "saturdayCheckBox", "sundayCheckBox" }.Select(n => control<CheckBox>(form, n).Checked));
@@ -166,6 +168,9 @@ public class ConditionTests : IDisposable
             var characters = control<CheckedListBox>(form, "characterCheckedListBox");
             Assert.Equal(new object[] { "Buls", "Aldo" }, characters.CheckedItems.Cast<object>());
             Assert.False(control<CheckBox>(form, "enablePlaceCheckBox").Checked);
+            // 別の期間の条件を選ぶと、その期間のラジオボタンにチェックが付く
+            control<ComboBox>(form, "conditionsComboBox").SelectedItem = "今週分";
+            Assert.True(control<RadioButton>(form, "thisWeekRadioButton").Checked);
         }
     }
 }

@@ -189,7 +189,7 @@ namespace EQ2LootManager
         private void clearPeriod()
         {
             //日付指定を無効にする
-            todayRadioButton.Select();
+            todayRadioButton.Checked = true;
             enableDateCheckBox.Checked = false;
             todayRadioButton.Enabled = false;
             thisWeekRadioButton.Enabled = false;
@@ -283,7 +283,6 @@ namespace EQ2LootManager
                 thisMonthRadioButton.Enabled = true;
                 thisYearRadioButton.Enabled = true;
                 lastTwoDaysRadioButton.Enabled = true;
-                beforePeriodRadioButton.Enabled = true;
                 if (specifiedDateRadioButton.Checked)
                 {
                     startDateLabel.Enabled = true;
@@ -956,31 +955,31 @@ namespace EQ2LootManager
 
                 if (periodName == todayRadioButton.Text)
                 {
-                    todayRadioButton.Select();
+                    todayRadioButton.Checked = true;
                 }
                 else if (periodName == thisWeekRadioButton.Text)
                 {
-                    thisWeekRadioButton.Select();
+                    thisWeekRadioButton.Checked = true;
                 }
                 else if (periodName == thisMonthRadioButton.Text)
                 {
-                    thisMonthRadioButton.Select();
+                    thisMonthRadioButton.Checked = true;
                 }
                 else if (periodName == thisYearRadioButton.Text)
                 {
-                    thisYearRadioButton.Select();
+                    thisYearRadioButton.Checked = true;
                 }
                 else if (periodName == lastTwoDaysRadioButton.Text)
                 {
-                    lastTwoDaysRadioButton.Select();
+                    lastTwoDaysRadioButton.Checked = true;
                 }
                 else if (periodName == beforePeriodRadioButton.Text)
                 {
-                    beforePeriodRadioButton.Select();
+                    beforePeriodRadioButton.Checked = true;
                 }
                 else if (periodName == specifiedDateRadioButton.Text)
                 {
-                    specifiedDateRadioButton.Select();
+                    specifiedDateRadioButton.Checked = true;
                     if (condition.getPeriod().fixedEndToToday)
                     {
                         fixedEndToTodayCheckBox.Checked = true;
