@@ -23,9 +23,10 @@ namespace EQ2LootManager
         private WatchDiceLog nbgDiceLog;
         private bool isOpenExquisiteChest;
         private WatchDiceForm watchDiceForm;
+        [Flags]
         enum ChangeStatus
         {
-            Chat, Loot, None,
+            None = 0, Chat = 1, Loot = 2,
         }
         private static readonly object syncObject = new object();
         public EQ2LogFileWatcher(Form1 form_, EQ2LootManagerDBDataSetTableAdapters.LootDataTableAdapter lootTableAdapter_,
@@ -94,11 +95,11 @@ namespace EQ2LootManager
                     }
                     this.openLogFileToEnd(newestFileName);
                     changeStatus = readLog(newestFileName);
-                    if (changeStatus == ChangeStatus.Loot)
+                    if (changeStatus.HasFlag(ChangeStatus.Loot))
                     {
                         this.form.invokeUpdateNewLootDataFromWatchingLog();
                     }
-                    else if (changeStatus == ChangeStatus.Chat)
+                    if (changeStatus.HasFlag(ChangeStatus.Chat))
                     {
                         this.form.invokeUpdateNewChatDataFromWatchingLog();
                     }
@@ -178,7 +179,7 @@ namespace EQ2LootManager
                             if (logData is ChatData)
                             {
                                 ((ChatData)logData).setDataToDB(chatTableAdapter);
-                                changeStatus = ChangeStatus.Chat;
+                                changeStatus |= ChangeStatus.Chat;
                             }
                             else if (logData is LootItemData)
                             {
@@ -198,7 +199,7 @@ namespace EQ2LootManager
 
                                     ((LootItemData)logData).setDataToDB(lootTableAdapter, lootType,ranValue);
                                     this.ranDiceLog.clearText();
-                                    changeStatus = ChangeStatus.Loot;
+                                    changeStatus |= ChangeStatus.Loot;
                                 }
                                 else if (logPattern == "NBG")
                                 {//NBG
@@ -215,7 +216,7 @@ namespace EQ2LootManager
                                     }
                                     ((LootItemData)logData).setDataToDB(lootTableAdapter, lootType,ranValue);
                                     this.nbgDiceLog.clearText();
-                                    changeStatus = ChangeStatus.Loot;
+                                    changeStatus |= ChangeStatus.Loot;
                                 }
                             }
                             else if (logData is DiceLogData)

@@ -69,7 +69,7 @@ namespace EQ2LootManager.EQ2LootManagerChatDBDataSetTableAdapters
         public int FillBySearch(EQ2LootManagerChatDBDataSet.ChatDataDataTable dataTable, string word)
         {
             return fill(dataTable, select + "WHERE [fromName] LIKE @word OR [toName] LIKE @word OR [zone] LIKE @word"
-                + " OR [type] LIKE @word OR [text] LIKE @word" + order,
+                + " OR [zoneByEnglish] LIKE @word OR [type] LIKE @word OR [text] LIKE @word" + order,
                 parameter("@word", "%" + word + "%"));
         }
 

@@ -604,7 +604,7 @@ namespace EQ2LootManager
         /// </summary>
         private void colorToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) return;
             DataGridView targetDataGridView = chatDataGridView;
             string value = string.Empty;
             foreach (DataGridViewCell item in targetDataGridView.SelectedCells)

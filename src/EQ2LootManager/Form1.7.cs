@@ -151,6 +151,7 @@ namespace EQ2LootManager
 
             setChatPeriodLabel();
             renewChatButton.ForeColor = Color.Black;
+            addTranslatedTextToChat();
         }
 
         //検索語を含むチャット(期間内のみがチェックされているときは表示中の期間の中だけ)
@@ -186,6 +187,7 @@ namespace EQ2LootManager
             updateAllChatData();
             setChatPeriodLabel();
             renewChatButton.ForeColor = Color.Black;
+            addTranslatedTextToChat();
         }
 
         //表示更新ボタン、翻訳チェックボックス：最後の表示をもう一度行い、翻訳を付ける
@@ -209,8 +211,6 @@ namespace EQ2LootManager
                     updateChatDataByDate(UpdateDataType.Period);
                     break;
             }
-
-            addTranslatedTextToChat();
         }
 
         //種別のチェックボックスと、チェックを外したカスタムチャンネルを AND でつなぎ、グリッドの行フィルターにする

@@ -124,6 +124,7 @@ public class DataLayerTests : IDisposable
         Assert.Equal(new object[] { day.AddHours(20), "アントニカ", "Antonica", "1316290652", "Tell", "", "Mia", "Aldo", line,
             "eq2log_Aldo.txt", 12, "", "hi there" }, table.Rows[0].ItemArray);
         Assert.Equal(1, adapter.FillBySearch(table, "there"));
+        Assert.Equal(1, adapter.FillBySearch(table, "Antonica"));
         Assert.Equal(2, adapter.FillBySearch(table, "Aldo"));
         Assert.Equal(new object[] { "hello", "hi there" }, table.AsEnumerable().Select(r => r["text"]));
 

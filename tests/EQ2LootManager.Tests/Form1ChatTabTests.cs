@@ -160,6 +160,7 @@ public class Form1ChatTabTests : Form1TestBase
     {
         addChat(today.AddHours(10), "Say", "Ryhino", "hello everyone, Ryhino here");
         addChat(today.AddHours(11), "Say", "Aldo", "こんばんは、皆さん");
+        addChat(today.AddDays(-1).AddHours(12), "Say", "Mia", "good night all");
         showForm();
         var translation = field<CheckBox>("translationCheckBox");
 
@@ -168,5 +169,10 @@ public class Form1ChatTabTests : Form1TestBase
 
         translation.Checked = false;
         Assert.Equal(new[] { "hello everyone, Ryhino here", "こんばんは、皆さん" }, texts);
+
+        // 別の日を選んでも、その日の英語の行に翻訳が付く
+        translation.Checked = true;
+        field<MonthCalendar>("chatMonthCalendar").SetDate(today.AddDays(-1));
+        Assert.Equal(new[] { "[翻訳] 良い 夜 全員\n[原文] good night all" }, texts);
     }
 }

@@ -206,16 +206,19 @@ public class ImportAndWatchTests : Form1TestBase
         var lootGrid = field<DataGridView>("lootDataGridView");
         var chatGrid = field<DataGridView>("chatDataGridView");
 
+        // ルートとチャットが同じ読み込みに来ても、両方の表に出る
+        field<TabControl>("mainTabControl").SelectedIndex = 1;
         append(line(DateTime.Now, @"Random: Lendrom rolls from 1 to 100 on the magic dice...and scores a 71!"),
-            line(DateTime.Now, @"Lendrom loots \aITEM 11 1:Velium Shard\/a from the Treasure Chest of Munderrad."));
-        Assert.True(waitFor(() => cells(lootGrid, "itemNameDataGridViewTextBoxColumn").Contains("Velium Shard")));
+            line(DateTime.Now, @"Lendrom loots \aITEM 11 1:Velium Shard\/a from the Treasure Chest of Munderrad."),
+            line(DateTime.Now, @"\aPC -1 Ryhino:Ryhino\/a says to the group, ""grats"""));
+        Assert.True(waitFor(() => cells(lootGrid, "itemNameDataGridViewTextBoxColumn").Contains("Velium Shard")
+            && cells(chatGrid, "textChatDataGridViewTextBoxColumn").Contains("grats")));
         // 監視を始める前の行は読まない
         Assert.Equal(new[] { "Velium Shard /ran 71" },
             storedLoot().AsEnumerable().Select(r => r["itemName"] + " " + r["lootPattern"] + " " + r["roll"]));
         Assert.Equal(Color.Black.ToArgb(), field<Button>("renewButton").ForeColor.ToArgb());
 
         // チャットは30分以内の表示になり、翻訳監視ウィンドウに翻訳付きで出る
-        field<TabControl>("mainTabControl").SelectedIndex = 1;
         append(line(DateTime.Now, @"\aPC -1 Ryhino:Ryhino\/a says to the group, ""hello everyone"""));
         Assert.True(waitFor(() => cells(chatGrid, "textChatDataGridViewTextBoxColumn").Contains("hello everyone")));
         Assert.Contains("[翻訳] こんにちは みなさん", privateField<TextBox>(field<Form>("watchingChatForm"), "chatTextBox").Text);
