@@ -236,6 +236,9 @@ namespace EQ2LootManager
 
         private void Form1_Load(object sender, EventArgs e)
         {
+            //Mono は表示していないタブの表のセルに値を入れないので、ルートの表のハンドルを先に作る
+            IntPtr lootDataGridViewHandle = lootDataGridView.Handle;
+
             //データを更新
             updateLootDataByDate(UpdateDataType.First);
             updateChatDataByDate(UpdateDataType.First);

@@ -199,6 +199,7 @@ public class ImportAndWatchTests : Form1TestBase
         Settings.Default.AutoUpdate = true;
         Settings.Default.chatAutoUpdateChecked = true;
         Settings.Default.chatAutoUpdatePeriodChecked = true;
+        Settings.Default.mainTabSelectedIndex = 1;   // チャットのタブで始める (ルートの表はまだ表示されていない)
         File.WriteAllLines(logFile, new[] { line(DateTime.Now.AddHours(-1), @"You loot \aITEM 1 1:Old Ring\/a from the corpse of a gnoll.") });
         showForm();
         field<ToolStripMenuItem>("showWatchingChatToolStripMenuItem").Checked = true;
@@ -207,12 +208,12 @@ public class ImportAndWatchTests : Form1TestBase
         var chatGrid = field<DataGridView>("chatDataGridView");
 
         // ルートとチャットが同じ読み込みに来ても、両方の表に出る
-        field<TabControl>("mainTabControl").SelectedIndex = 1;
         append(line(DateTime.Now, @"Random: Lendrom rolls from 1 to 100 on the magic dice...and scores a 71!"),
             line(DateTime.Now, @"Lendrom loots \aITEM 11 1:Velium Shard\/a from the Treasure Chest of Munderrad."),
             line(DateTime.Now, @"\aPC -1 Ryhino:Ryhino\/a says to the group, ""grats"""));
-        Assert.True(waitFor(() => cells(lootGrid, "itemNameDataGridViewTextBoxColumn").Contains("Velium Shard")
+        Assert.True(waitFor(() => field<Label>("totalDataNumLabel").Text == "1件"
             && cells(chatGrid, "textChatDataGridViewTextBoxColumn").Contains("grats")));
+        Assert.Contains("Velium Shard", cells(lootGrid, "itemNameDataGridViewTextBoxColumn"));
         // 監視を始める前の行は読まない
         Assert.Equal(new[] { "Velium Shard /ran 71" },
             storedLoot().AsEnumerable().Select(r => r["itemName"] + " " + r["lootPattern"] + " " + r["roll"]));
