@@ -39,15 +39,14 @@ public class Form1LootTabTests : Form1TestBase
 
         call("updateLootDataByDate", UpdateDataType.ThisMonth);
         Assert.Equal(new[] { "Hoop of War", "Velium Shard", "Fang" }, cells(grid, "itemNameDataGridViewTextBoxColumn"));
-        Assert.Equal(new[] { "1件", "1件", "0件", "0件", "1件", "0件", "0件", "3件" },
-            new[] { "label11", "label12", "label13", "label14", "label15", "label16", "label17", "totalDataNumLabel" }.Select(l => field<Label>(l).Text));
+        var rankLabels = new[] { "label11", "label12", "label13", "label14", "label15", "label16", "label17", "totalDataNumLabel" };
+        Assert.Equal(new[] { "1件", "1件", "0件", "0件", "1件", "0件", "0件", "3件" }, rankLabels.Select(l => field<Label>(l).Text));
 
         // 同じランクの英語名と日本語名の行は足して数える
         addLoot(today.AddHours(12), "Buls", "Jade Ring", "精巧な箱");
         addLoot(today.AddHours(13), "Buls", "Ruby", "Ornate Chest");
         call("updateLootDataByDate", UpdateDataType.ThisMonth);
-        Assert.Equal(new[] { "2件", "2件", "0件", "0件", "1件", "0件", "0件", "5件" },
-            new[] { "label11", "label12", "label13", "label14", "label15", "label16", "label17", "totalDataNumLabel" }.Select(l => field<Label>(l).Text));
+        Assert.Equal(new[] { "2件", "2件", "0件", "0件", "1件", "0件", "0件", "5件" }, rankLabels.Select(l => field<Label>(l).Text));
     }
 
     [Fact]
