@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace EQ2LootManager
@@ -17,15 +18,20 @@ namespace EQ2LootManager
 				if ((keyData & Keys.Control) == Keys.Control &&
 					key == Keys.C)
 				{
-					// コピー
+					// コピー (セルが無いか値が空なら何もコピーしない)
 					// DBの欄はTEXT扱いにする
-					if (CurrentCell.ColumnIndex == 5)
+					string text = string.Empty;
+					if (CurrentCell != null && CurrentCell.ColumnIndex == 5)
 					{
-						Clipboard.SetText(this[4, CurrentCell.RowIndex].Value.ToString());
+						text = Convert.ToString(this[4, CurrentCell.RowIndex].Value);
 					}
-					else
+					else if (CurrentCell != null)
 					{
-						Clipboard.SetText(this[CurrentCell.ColumnIndex, CurrentCell.RowIndex].Value.ToString());
+						text = Convert.ToString(this[CurrentCell.ColumnIndex, CurrentCell.RowIndex].Value);
+					}
+					if (text != string.Empty)
+					{
+						Clipboard.SetText(text);
 					}
 					return true;
 				}

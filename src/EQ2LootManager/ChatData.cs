@@ -45,12 +45,8 @@ namespace EQ2LootManager
         //データをDBに送る
         public void setDataToDB(EQ2LootManagerChatDBDataSetTableAdapters.ChatDataTableAdapter adapter)
         {
-            try
-            {
-                adapter.InsertQuery(dateTime, zone, zoneByEnglish, id, type, channel,
-                    fromName, toName, logLine, fileName, row, comment, text);
-            }
-            catch { }
+            adapter.InsertQuery(dateTime, zone, zoneByEnglish, id, type, channel,
+                fromName, toName, logLine, fileName, row, comment, text);
         }
     }
 }

@@ -165,7 +165,7 @@ namespace EQ2LootManager
                     {//Exquisite出力後、Itemの出力以外が来たら終了（C謎武器破壊の対策）
                         this.isOpenExquisiteChest = false;
                     }
-                    else if (logPattern == "NBGDiceStart")
+                    if (logPattern == "NBGDiceStart")
                     {//新たにNBG開始判定が出た場合は、ログクリアしておく。
                         this.nbgDiceLog.clearText();
                     }

@@ -170,8 +170,19 @@ namespace EQ2LootManager
                 LogLine logLine = (LogLine)table.take();
                 if (!isCanceled)
                 {
-                    setLogLineToDB(logLine);
-                    readLineNum++;
+                    try
+                    {
+                        setLogLineToDB(logLine);
+                        readLineNum++;
+                    }
+                    catch (Exception ex)
+                    {
+                        //入れられなかったら読み込みを止めて知らせる。残りの行は入れずに捨てる
+                        cancelButton_Click(this, EventArgs.Empty);
+                        readingTimer.Stop();
+                        MessageBox.Show("ログをデータベースに入れられませんでした。読み込みを中止します。\n\n" + ex.Message);
+                        readingTimer.Start();
+                    }
                 }
                 readSize += Encoding.UTF8.GetByteCount(logLine.line) + Environment.NewLine.Length;
             }

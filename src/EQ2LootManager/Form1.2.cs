@@ -477,19 +477,19 @@ namespace EQ2LootManager
                         foreach (DataGridViewRow r in lootDataGridView.Rows)
                         {
                             viewRow = string.Empty;
-                            viewRow = "\"" + r.Cells["dateTimeDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["characterNameDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["itemLinkDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["itemNameDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["itemNameByEnglishDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["placeNameDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["placeNameByEnglishDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["fromDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["fromByEnglishDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["coordinatesDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["rank"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["lootPatternDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["rollDataGridViewTextBoxColumn"].Value.ToString() + "\"";
+                            viewRow = "\"" + r.Cells["dateTimeDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["characterNameDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["itemLinkDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["itemNameDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["itemNameByEnglishDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["placeNameDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["placeNameByEnglishDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["fromDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["fromByEnglishDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["coordinatesDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["rank"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["lootPatternDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["rollDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\"";
                             sw.WriteLine(viewRow);
                         }
                     }
@@ -498,13 +498,13 @@ namespace EQ2LootManager
                         foreach (DataGridViewRow r in chatDataGridView.Rows)
                         {
                             viewRow = string.Empty;
-                            viewRow = "\"" + r.Cells["dateTimeChatDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["zoneChatDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["zoneByEnglishChatDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["typeChatDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["fromNameChatDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["toNameChatDataGridViewTextBoxColumn"].Value.ToString() + "\",";
-                            viewRow += "\"" + r.Cells["textChatDataGridViewTextBoxColumn"].Value.ToString() + "\"";
+                            viewRow = "\"" + r.Cells["dateTimeChatDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["zoneChatDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["zoneByEnglishChatDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["typeChatDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["fromNameChatDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["toNameChatDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
+                            viewRow += "\"" + r.Cells["textChatDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\"";
                             sw.WriteLine(viewRow);
                         }
                     }

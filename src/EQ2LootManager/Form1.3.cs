@@ -457,7 +457,7 @@ namespace EQ2LootManager
             if (!Utility.isRatinText(text))//ラチンの定型ではない場合の名前検索を追加
             {
                 //日本語のチャットの場合は[原文]で名前を検索する、原文のログの取り出し処理
-                var textAry = Regex.Split(text, @"[原文]");
+                var textAry = Regex.Split(text, @"\[原文\]");
                 //チャットから名前検索
                 addNameSearchFromChatText(textAry[0]);
                 //ログから名前を検索

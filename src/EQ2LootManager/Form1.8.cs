@@ -70,9 +70,9 @@ namespace EQ2LootManager
             {
                 this.Invoke(new Form1.updateDataGridViewByWatchingLogDelegate(this.updateDataGridViewByWatchingLog));
             }
-            catch
+            catch (Exception) when (this.IsDisposed || !this.IsHandleCreated)
             {
-
+                //窓が閉じられた後は更新しない (更新の失敗はログ監視に返して知らせる)
             }
         }
 
@@ -97,9 +97,9 @@ namespace EQ2LootManager
             {
                 this.Invoke(new Form1.updateChatDataGridViewByWatchingLogDelegate(this.updateChatDataGridViewByWatchingLog));
             }
-            catch
+            catch (Exception) when (this.IsDisposed || !this.IsHandleCreated)
             {
-
+                //窓が閉じられた後は更新しない (更新の失敗はログ監視に返して知らせる)
             }
         }
 

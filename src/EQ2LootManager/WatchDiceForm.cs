@@ -465,9 +465,12 @@ namespace EQ2LootManager
                     clearRanResultCommandFile();
                     outputRanResultToCommandFile("+++ 基準時刻 " + diceBaseTimeLabel.Text + " +++");
                 }
-                if ( diceLogTextOnClipboard == null )
+                if ( outputAvailavleList == false )
                 {
+                    // クリップボード用初期化 (前回の集計を残さない)
                     diceLogTextOnClipboard = new List<string>();
+                    diceLogTextLineLenght = 0;
+                    diceLogTextGroupCount = 1;
                 }
                 diceDataTextBox.Text += "======== 無効 ========" + Environment.NewLine;
                 copyDiceTextToOutput("=== 無効 ===");
@@ -985,7 +988,6 @@ namespace EQ2LootManager
                 string parentFolder = System.IO.Path.GetDirectoryName(Properties.Settings.Default.everquest2exePath);
 
                 string file = parentFolder + System.IO.Path.DirectorySeparatorChar + itemLinkFileName + ".txt";
-                outputRanResult.Clear();
                 try
                 {
                     using ( System.IO.StreamWriter sw
@@ -1122,13 +1124,13 @@ namespace EQ2LootManager
         {
             if ( WindowState != FormWindowState.Minimized )
             {
-                tmpSize = Size;
+                tmpSize = ClientSize;
             }
         }
 
         private void WatchDiceForm_Shown(object sender, EventArgs e)
         {
-            tmpSize = Size;
+            tmpSize = ClientSize;
         }
 
         public void setWatching(bool state)

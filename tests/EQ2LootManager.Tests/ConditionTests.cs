@@ -144,7 +144,11 @@ public class ConditionTests : IDisposable
             control<ComboBox>(form, "conditionsComboBox").Text = "今週分";
             control<RadioButton>(form, "thisWeekRadioButton").Checked = true;
             control<Button>(form, "saveConditionButton").PerformClick();
-            Assert.Equal(new object[] { "狩り", "今週分" }, control<ComboBox>(form, "conditionsComboBox").Items.Cast<object>());
+            control<ComboBox>(form, "conditionsComboBox").Text = "今日まで";
+            control<RadioButton>(form, "specifiedDateRadioButton").Checked = true;
+            control<CheckBox>(form, "fixedEndToTodayCheckBox").Checked = true;
+            control<Button>(form, "saveConditionButton").PerformClick();
+            Assert.Equal(new object[] { "狩り", "今週分", "今日まで" }, control<ComboBox>(form, "conditionsComboBox").Items.Cast<object>());
         }
 
         var saved = new ConditionSet();
@@ -168,9 +172,21 @@ public class ConditionTests : IDisposable
             var characters = control<CheckedListBox>(form, "characterCheckedListBox");
             Assert.Equal(new object[] { "Buls", "Aldo" }, characters.CheckedItems.Cast<object>());
             Assert.False(control<CheckBox>(form, "enablePlaceCheckBox").Checked);
+            // 読み込んだ項目も、追加の欄に打った文字で絞り込める
+            control<TextBox>(form, "addCharacterTextBox").Text = "al";
+            Assert.Equal(new object[] { "Aldo" }, characters.CheckedItems.Cast<object>());
+            control<TextBox>(form, "addCharacterTextBox").Text = "";
+            Assert.Equal(new object[] { "Buls", "Aldo" }, characters.CheckedItems.Cast<object>());
             // 別の期間の条件を選ぶと、その期間のラジオボタンにチェックが付く
             control<ComboBox>(form, "conditionsComboBox").SelectedItem = "今週分";
             Assert.True(control<RadioButton>(form, "thisWeekRadioButton").Checked);
+            // 終了日を今日に固定した条件の後に、固定しない条件を選ぶと、固定が外れて終了日が戻る
+            control<ComboBox>(form, "conditionsComboBox").SelectedItem = "今日まで";
+            Assert.False(control<DateTimePicker>(form, "endDateTimePicker").Enabled);
+            control<ComboBox>(form, "conditionsComboBox").SelectedItem = "狩り";
+            Assert.False(control<CheckBox>(form, "fixedEndToTodayCheckBox").Checked);
+            Assert.True(control<DateTimePicker>(form, "endDateTimePicker").Enabled);
+            Assert.Equal(new DateTime(2011, 9, 17), control<DateTimePicker>(form, "endDateTimePicker").Value.Date);
         }
     }
 }

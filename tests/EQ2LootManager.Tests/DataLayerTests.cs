@@ -59,6 +59,13 @@ public class DataLayerTests : IDisposable
         adapter.ClearBeforeFill = false;
         adapter.Fill(table);
         Assert.Equal(4, table.Count);
+
+        // 入れられないとき (データベースが無くなった) は、呼び出し元に例外で知らせる
+        File.Delete(Path.Combine(directory, "EQ2LootManagerDB.sdf"));
+        Assert.ThrowsAny<Exception>(() => loot("Aldo", "Lost Ring", "Qeynos", "a rat", day, "クジなし", 4).setDataToDB(adapter, "", 0));
+        var dice = new WatchDiceLog();
+        dice.add(new DiceLogData(71, 1, 100, "Lendrom", day.AddSeconds(-5), "5", "/ran", "eq2log_Aldo.txt", 5, "line 5"));
+        Assert.ThrowsAny<Exception>(() => dice.setDataToDB(new LottoDataTableAdapter(), day, "id-Lost Ring"));
     }
 
     [Fact]

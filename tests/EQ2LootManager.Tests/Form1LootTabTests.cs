@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using EQ2LootManager;
@@ -217,7 +218,7 @@ public class Form1LootTabTests : Form1TestBase
     [Fact]
     public void ItemLinkCopyAndCsvExportWriteTheRowsShown()
     {
-        addLoot(today.AddHours(1), "Aldo", "Hoop of War", lootPattern: "必要", roll: 55);
+        addLoot(today.AddHours(1), "Aldo", "Hoop of \"War\"", lootPattern: "必要", roll: 55);
         addLoot(today.AddHours(2), "Buls", "Velium Shard", lootPattern: "/ran", roll: 12);
         addLoot(today.AddHours(3), "Cid", "Fang");
         showForm();
@@ -231,6 +232,12 @@ public class Form1LootTabTests : Form1TestBase
         call("CopyItemLinkToolStripMenuItem_Click", null, EventArgs.Empty);
         Assert.Equal(grid.Rows[1].Cells["itemLinkDataGridViewTextBoxColumn"].Value, Clipboard.GetText());
         Assert.EndsWith(":Velium Shard\\/a", Clipboard.GetText());
+        // 選ばれたセルが無いときの Ctrl+C は何もコピーしない
+        grid.CurrentCell = null;
+        Message ctrlC = Message.Create(grid.Handle, 0x100, (IntPtr)Keys.C, IntPtr.Zero);
+        Assert.True((bool)grid.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(grid, new object[] { ctrlC, Keys.Control | Keys.C }));
+        Assert.EndsWith(":Velium Shard\\/a", Clipboard.GetText());
 
         // 保存ダイアログには、ファイル名を入れて保存を押す
         string csv = Path.Combine(directory, "loot.csv");
@@ -241,7 +248,8 @@ public class Form1LootTabTests : Form1TestBase
         Assert.Equal(2, lines.Length);
         var fields = lines.Select(l => l.Trim('"').Split(new[] { "\",\"" }, StringSplitOptions.None)).ToList();
         Assert.Equal(new[] { "Aldo", "Buls" }, fields.Select(f => f[1]));
-        Assert.Equal(new[] { "Hoop of War", "Velium Shard" }, fields.Select(f => f[3]));
+        // 値の中の " は "" にする
+        Assert.Equal(new[] { "Hoop of \"\"War\"\"", "Velium Shard" }, fields.Select(f => f[3]));
         Assert.Equal(new[] { "必要", "/ran" }, fields.Select(f => f[11]));
         Assert.Equal(new[] { "55", "12" }, fields.Select(f => f[12]));
     }

@@ -163,6 +163,35 @@ public class ImportAndWatchTests : Form1TestBase
         Assert.InRange(storedLoot().Rows.Count, 0, 19999);
     }
 
+    [Fact]
+    public void ALineTheDatabaseRefusesStopsTheReadingWithAMessageAndTheDialogClosesItself()
+    {
+        File.WriteAllLines(logFile, new[] { line(DateTime.Today, @"Chiteira loots \aITEM 1 1:Fang\/a from the corpse of a gnoll.") });
+        File.Delete(Path.Combine(directory, "EQ2LootManagerDB.sdf"));
+        bool told = false;
+        DateTime until = DateTime.Now.AddSeconds(30);
+        System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 50 };
+        watch.Tick += (s, e) =>
+        {
+            // 読み込みの窓の上に出たメッセージを閉じる。30秒たっても開いている窓は閉じる
+            foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible
+                && (!(f is FileReadingDialog) || DateTime.Now > until)).ToList())
+            {
+                told |= !(dialog is FileReadingDialog);
+                dialog.Close();
+            }
+        };
+        watch.Start();
+        using (var reading = new FileReadingDialog(new[] { logFile }, new LootDataTableAdapter(), new LottoDataTableAdapter(), new ChatDataTableAdapter()))
+        {
+            reading.ShowDialog();
+        }
+        watch.Stop();
+        watch.Dispose();
+        Assert.True(told);
+        Assert.True(DateTime.Now < until);
+    }
+
     // ログを常時監視: 監視のスレッドが今のファイルを最後まで読むまで待つ
     private void startWatching()
     {

@@ -107,25 +107,19 @@ namespace EQ2LootManager
         /// <param name="itemID">入手したアイテムのID</param>
         public void setDataToDB(EQ2LootManagerDBDataSetTableAdapters.LottoDataTableAdapter adapter, DateTime dateTime, string itemID)
         {
-            try
+            removeOldDataNow(dateTime);
+            foreach (DiceLogData data in diceData)
             {
-                removeOldDataNow(dateTime);
-                foreach (DiceLogData data in diceData)
-                {
-                    adapter.InsertQuery(
-                        dateTime,
-                        data.name,
-                        data.ranValue,
-                        itemID,
-                        data.type,
-                        data.time,
-                        data.logLine,
-                        data.fileName,
-                        data.row);
-                }
-            }
-            catch
-            {
+                adapter.InsertQuery(
+                    dateTime,
+                    data.name,
+                    data.ranValue,
+                    itemID,
+                    data.type,
+                    data.time,
+                    data.logLine,
+                    data.fileName,
+                    data.row);
             }
         }
         /// <summary>

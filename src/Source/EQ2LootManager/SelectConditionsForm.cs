@@ -334,7 +334,7 @@ namespace EQ2LootManager
                 startDateLabel.Enabled = true;
                 endDateLabel.Enabled = true;
                 startDateTimePicker.Enabled = true;
-                endDateTimePicker.Enabled = true;
+                endDateTimePicker.Enabled = !fixedEndToTodayCheckBox.Checked;
                 fixedEndToTodayCheckBox.Enabled = true;
             }
             else
@@ -987,6 +987,7 @@ namespace EQ2LootManager
                     }
                     else
                     {
+                        fixedEndToTodayCheckBox.Checked = false;
                         endDateTimePicker.Text = condition.getPeriod().endDate.ToShortDateString();
                     }
                     startDateTimePicker.Text = condition.getPeriod().startDate.ToShortDateString();
@@ -1007,6 +1008,12 @@ namespace EQ2LootManager
             loadCheckedListBox(enablePlaceCheckBox, condition.place, placeCheckedListBox);
             loadCheckedListBox(enableFromCheckBox, condition.from, fromCheckedListBox);
             loadCheckedListBox(enableItemNameCheckBox, condition.item, itemCheckedListBox);
+
+            //復元した項目を、絞込みで作り直すときのベースリストにも入れる
+            characterListBase.UnionWith(condition.character);
+            placeListBase.UnionWith(condition.place);
+            fromListBase.UnionWith(condition.from);
+            itemListBase.UnionWith(condition.item);
      
             //鑑定品フィルタチェックボックスの状態を復元
             loadFilterCheckBox(condition);

@@ -62,7 +62,7 @@ namespace EQ2LootManager
             {
                 this.lootPattern = lootType;        //0131
             }
-            else if (lootType == "\\ra:欲望\\:Greed\\/r" || lootPattern == "\\ra:欲望\\:Greed\\/r")
+            if (lootType == "\\ra:欲望\\:Greed\\/r" || lootPattern == "\\ra:欲望\\:Greed\\/r")
             {
                 this.lootPattern = "欲ばり";     //0131
             }
@@ -77,33 +77,29 @@ namespace EQ2LootManager
             }
 
             //各データの文字数最大値を記録し、DBに書き込む
-            try
-            {
-                setItemMaxLength();         //0319 DEBUG
+            setItemMaxLength();         //0319 DEBUG
 
-                lootTableAdapter.InsertQuery(
-                                    id,
-                                    characterName,
-                                    itemName,
-                                    placeName,
-                                    from,
-                                    lootDateTime,
-                                    roll,
-                                    coordinates,
-                                    itemLink,
-                                    rank,
-                                    logLine,
-                                    itemNameByEnglish,      //0131
-                                    placeNameByEnglish,     //0131
-                                    fromByEnglish,          //0131
-                                    lootPattern,            //0131
-                                    fileName,               //0315
-                                    row,                     //0318
-                                    comment,
-                                    itemID
-                                    );
-            }
-            catch { }
+            lootTableAdapter.InsertQuery(
+                                id,
+                                characterName,
+                                itemName,
+                                placeName,
+                                from,
+                                lootDateTime,
+                                roll,
+                                coordinates,
+                                itemLink,
+                                rank,
+                                logLine,
+                                itemNameByEnglish,      //0131
+                                placeNameByEnglish,     //0131
+                                fromByEnglish,          //0131
+                                lootPattern,            //0131
+                                fileName,               //0315
+                                row,                     //0318
+                                comment,
+                                itemID
+                                );
         }
 
         //DBに格納する最大文字数を記録する
