@@ -477,19 +477,19 @@ namespace EQ2LootManager
                         foreach (DataGridViewRow r in lootDataGridView.Rows)
                         {
                             viewRow = string.Empty;
-                            viewRow = "\"" + r.Cells["dateTimeDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["characterNameDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["itemLinkDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["itemNameDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["itemNameByEnglishDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["placeNameDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["placeNameByEnglishDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["fromDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["fromByEnglishDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["coordinatesDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["rank"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["lootPatternDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["rollDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\"";
+                            viewRow = csvField(r, "dateTimeDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "characterNameDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "itemLinkDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "itemNameDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "itemNameByEnglishDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "placeNameDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "placeNameByEnglishDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "fromDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "fromByEnglishDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "coordinatesDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "rank") + ",";
+                            viewRow += csvField(r, "lootPatternDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "rollDataGridViewTextBoxColumn");
                             sw.WriteLine(viewRow);
                         }
                     }
@@ -498,18 +498,24 @@ namespace EQ2LootManager
                         foreach (DataGridViewRow r in chatDataGridView.Rows)
                         {
                             viewRow = string.Empty;
-                            viewRow = "\"" + r.Cells["dateTimeChatDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["zoneChatDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["zoneByEnglishChatDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["typeChatDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["fromNameChatDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["toNameChatDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\",";
-                            viewRow += "\"" + r.Cells["textChatDataGridViewTextBoxColumn"].Value.ToString().Replace("\"", "\"\"") + "\"";
+                            viewRow = csvField(r, "dateTimeChatDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "zoneChatDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "zoneByEnglishChatDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "typeChatDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "fromNameChatDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "toNameChatDataGridViewTextBoxColumn") + ",";
+                            viewRow += csvField(r, "textChatDataGridViewTextBoxColumn");
                             sw.WriteLine(viewRow);
                         }
                     }
                 }
             }
+        }
+
+        //CSVの1欄: " で囲み、値の中の " は "" にする
+        private static string csvField(DataGridViewRow r, string columnName)
+        {
+            return "\"" + r.Cells[columnName].Value.ToString().Replace("\"", "\"\"") + "\"";
         }
 
         private void lootDataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
