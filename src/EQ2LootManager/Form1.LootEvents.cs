@@ -1,8 +1,6 @@
-#region using block
 using System;
 using System.Data;
 using System.Windows.Forms;
-#endregion
 
 namespace EQ2LootManager
 {
