@@ -154,7 +154,7 @@ namespace EQ2LootManager
                     {
                         if (watchDiceForm != null && watchDiceForm.IsHandleCreated)
                         {
-                            OpenChestItem openChestItem = (OpenChestItem)this.lootLogParser.getOpenChestItem(textLine);
+                            OpenChestItem openChestItem = this.lootLogParser.getOpenChestItem(textLine);
                             if (openChestItem != null)
                             {
                                 this.watchDiceForm.InvokeShowOpenChestItem(openChestItem);

@@ -27,9 +27,9 @@ namespace EQ2LootManager
 
             foreach (var q in query.Distinct())
             {
-                if (this.isNotNormalTypeChannel(q.type.ToString()))
+                if (this.isNotNormalTypeChannel(q.type))
                 {
-                    items.Add(q.type.ToString());
+                    items.Add(q.type);
                 }
             }
 

@@ -178,8 +178,7 @@ namespace EQ2LootManager {
 
         private void clearChatTypeColorToolStripMenuItem_Click(object sender, EventArgs e) {
             chatRowColors.Clear();
-            System.Collections.Specialized.StringCollection sc = new System.Collections.Specialized.StringCollection();
-            Settings.Default.chatColors = sc;
+            Settings.Default.chatColors = new System.Collections.Specialized.StringCollection();
             Settings.Default.Save();
         }
 

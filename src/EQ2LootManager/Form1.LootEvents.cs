@@ -381,9 +381,8 @@ namespace EQ2LootManager
         private void CopyPlaceNameToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DataGridView dgv = lootDataGridView;
-            foreach (object obj in dgv.SelectedCells)
+            foreach (DataGridViewCell cell in dgv.SelectedCells)
             {
-                DataGridViewCell cell = (DataGridViewCell)obj;
                 string name = getNameInJapanese("placeNameDataGridViewTextBoxColumn", "placeNameByEnglishDataGridViewTextBoxColumn");
                 if (name != string.Empty)
                 {
@@ -395,9 +394,8 @@ namespace EQ2LootManager
         private void CopyPlaceNameInEnglishToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DataGridView dgv = lootDataGridView;
-            foreach (object obj in dgv.SelectedCells)
+            foreach (DataGridViewCell cell in dgv.SelectedCells)
             {
-                DataGridViewCell cell = (DataGridViewCell)obj;
                 string name = getNameInEnglish("placeNameDataGridViewTextBoxColumn", "placeNameByEnglishDataGridViewTextBoxColumn");
                 if (name != string.Empty)
                 {
@@ -410,9 +408,8 @@ namespace EQ2LootManager
         private void CopyFromInEnglishToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DataGridView dgv = lootDataGridView;
-            foreach (object obj in dgv.SelectedCells)
+            foreach (DataGridViewCell cell in dgv.SelectedCells)
             {
-                DataGridViewCell cell = (DataGridViewCell)obj;
                 string name = getNameInEnglish("fromDataGridViewTextBoxColumn", "fromByEnglishDataGridViewTextBoxColumn");
                 if (name != string.Empty)
                 {
@@ -424,9 +421,8 @@ namespace EQ2LootManager
         private void CopyFromToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DataGridView dgv = lootDataGridView;
-            foreach (object obj in dgv.SelectedCells)
+            foreach (DataGridViewCell cell in dgv.SelectedCells)
             {
-                DataGridViewCell cell = (DataGridViewCell)obj;
                 string name = getNameInJapanese("fromDataGridViewTextBoxColumn", "fromByEnglishDataGridViewTextBoxColumn");
                 if (name != string.Empty)
                 {
@@ -438,9 +434,8 @@ namespace EQ2LootManager
         private void CopyItemNameInEnglishToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DataGridView dgv = lootDataGridView;
-            foreach (object obj in dgv.SelectedCells)
+            foreach (DataGridViewCell cell in dgv.SelectedCells)
             {
-                DataGridViewCell cell = (DataGridViewCell)obj;
                 string name = getNameInEnglish("itemNameDataGridViewTextBoxColumn", "itemNameByEnglishDataGridViewTextBoxColumn");
                 if (name != string.Empty)
                 {
@@ -452,9 +447,8 @@ namespace EQ2LootManager
         private void CopyItemNameInJapanseToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DataGridView dgv = lootDataGridView;
-            foreach (object obj in dgv.SelectedCells)
+            foreach (DataGridViewCell cell in dgv.SelectedCells)
             {
-                DataGridViewCell cell = (DataGridViewCell)obj;
                 string name = getNameInJapanese("itemNameDataGridViewTextBoxColumn", "itemNameByEnglishDataGridViewTextBoxColumn");
                 if (name != string.Empty)
                 {

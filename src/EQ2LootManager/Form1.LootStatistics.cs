@@ -337,12 +337,12 @@ namespace EQ2LootManager
             var q =
                 from lottoRow in eQ2LootManagerDBDataSet.LottoData.AsEnumerable()
                 join DataGridViewRow lootRow in lootDataGridView.Rows
-                    on new { a = (DateTime)lottoRow.Field<DateTime>("dateTime"),
-                             b = (string)lottoRow.Field<string>("itemID") }
+                    on new { a = lottoRow.Field<DateTime>("dateTime"),
+                             b = lottoRow.Field<string>("itemID") }
                         equals new { a = (DateTime)lootRow.Cells["dateTimeDataGridViewTextBoxColumn"].Value,
                                      b = (string)lootRow.Cells["itemIDDataGridViewTextBoxColumn"].Value}
-                where (string)lottoRow.Field<string>("characterName") == characterName && 
-                       (string)lottoRow.Field<string>("nbg") == type
+                where lottoRow.Field<string>("characterName") == characterName && 
+                       lottoRow.Field<string>("nbg") == type
                 select lottoRow;
 
             return q.Count();
@@ -393,13 +393,13 @@ namespace EQ2LootManager
             var q =
                 from lottoRow in eQ2LootManagerDBDataSet.LottoData.AsEnumerable()
                 join DataGridViewRow lootRow in lootDataGridView.Rows
-                    on new { a = (DateTime)lottoRow.Field<DateTime>("dateTime"),
-                             b = (string)lottoRow.Field<string>("itemID") }
+                    on new { a = lottoRow.Field<DateTime>("dateTime"),
+                             b = lottoRow.Field<string>("itemID") }
                         equals new { a = (DateTime)lootRow.Cells["dateTimeDataGridViewTextBoxColumn"].Value,
                                      b = (string)lootRow.Cells["itemIDDataGridViewTextBoxColumn"].Value}
-                where (string)lottoRow.Field<string>("characterName") == characterName && 
-                       (string)lottoRow.Field<string>("nbg") == type &&
-                       (int)lottoRow.Field<int>("roll") != 0
+                where lottoRow.Field<string>("characterName") == characterName && 
+                       lottoRow.Field<string>("nbg") == type &&
+                       lottoRow.Field<int>("roll") != 0
                 select lottoRow;
 
             return q.Count();
@@ -413,29 +413,27 @@ namespace EQ2LootManager
             int rowCount;
             rowCount = (from lottoRow in eQ2LootManagerDBDataSet.LottoData.AsEnumerable()
                         join DataGridViewRow lootRow in lootDataGridView.Rows
-                            on new { a = (DateTime)lottoRow.Field<DateTime>("dateTime"),
-                                     b = (string)lottoRow.Field<string>("itemID") }
+                            on new { a = lottoRow.Field<DateTime>("dateTime"),
+                                     b = lottoRow.Field<string>("itemID") }
                                 equals new { a = (DateTime)lootRow.Cells["dateTimeDataGridViewTextBoxColumn"].Value,
                                              b = (string)lootRow.Cells["itemIDDataGridViewTextBoxColumn"].Value}
-                        where (string)lottoRow.Field<string>("characterName") == characterName &&
-                               (string)lottoRow.Field<string>("nbg") == type &&
-                               (int)lottoRow.Field<int>("roll") != 0
+                        where lottoRow.Field<string>("characterName") == characterName &&
+                               lottoRow.Field<string>("nbg") == type &&
+                               lottoRow.Field<int>("roll") != 0
                         select lottoRow).Count();
 
             if (rowCount > 0)
             {
-                double q = (from lottoRow in eQ2LootManagerDBDataSet.LottoData.AsEnumerable()
+                return (from lottoRow in eQ2LootManagerDBDataSet.LottoData.AsEnumerable()
                             join DataGridViewRow lootRow in lootDataGridView.Rows
-                                on new { a = (DateTime)lottoRow.Field<DateTime>("dateTime"),
-                                         b = (string)lottoRow.Field<string>("itemID") }
+                                on new { a = lottoRow.Field<DateTime>("dateTime"),
+                                         b = lottoRow.Field<string>("itemID") }
                                     equals new { a = (DateTime)lootRow.Cells["dateTimeDataGridViewTextBoxColumn"].Value,
                                                  b = (string)lootRow.Cells["itemIDDataGridViewTextBoxColumn"].Value}
-                            where (string)lottoRow.Field<string>("characterName") == characterName &&
-                                   (string)lottoRow.Field<string>("nbg") == type &&
-                                   (int)lottoRow.Field<int>("roll") != 0
+                            where lottoRow.Field<string>("characterName") == characterName &&
+                                   lottoRow.Field<string>("nbg") == type &&
+                                   lottoRow.Field<int>("roll") != 0
                             select lottoRow.Field<int>("roll")).Average();
-
-                return q;
             }
             else
             {

@@ -330,14 +330,14 @@ namespace EQ2LootManager
         {
             var rolls = (from lottoRow in eQ2LootManagerDBDataSet.LottoData.AsEnumerable()
                          join DataGridViewRow lootRow in lootDataGridView.Rows
-                             on new { a = (DateTime)lottoRow.Field<DateTime>("dateTime"),
-                                      b = (string)lottoRow.Field<string>("itemID") }
+                             on new { a = lottoRow.Field<DateTime>("dateTime"),
+                                      b = lottoRow.Field<string>("itemID") }
                                  equals new { a = (DateTime)lootRow.Cells["dateTimeDataGridViewTextBoxColumn"].Value,
                                               b = (string)lootRow.Cells["itemIDDataGridViewTextBoxColumn"].Value}
-                         where (string)lottoRow.Field<string>("characterName") == characterName &&
-                                ((string)lottoRow.Field<string>("nbg") == "必要" ||
-                                 (string)lottoRow.Field<string>("nbg") == "欲ばり") &&
-                                (int)lottoRow.Field<int>("roll") != 0
+                         where lottoRow.Field<string>("characterName") == characterName &&
+                                (lottoRow.Field<string>("nbg") == "必要" ||
+                                 lottoRow.Field<string>("nbg") == "欲ばり") &&
+                                lottoRow.Field<int>("roll") != 0
                          select lottoRow.Field<int>("roll")).ToList();
 
             if (rolls.Count > 0)

@@ -489,7 +489,7 @@ namespace EQ2LootManager
 
                 urlMatch = urlMatch.NextMatch();
             }
-            return text = regex.Replace(text, "");//URLを削除して返す
+            return regex.Replace(text, "");//URLを削除して返す
         }
 
         private string addItemSearchMenuFromChatText(string text)
@@ -512,7 +512,7 @@ namespace EQ2LootManager
                 match = match.NextMatch();
             }
 
-            return text = regex.Replace(text, "");//アイテムリンクを削除して返す
+            return regex.Replace(text, "");//アイテムリンクを削除して返す
         }
 
 

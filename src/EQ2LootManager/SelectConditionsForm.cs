@@ -1227,15 +1227,8 @@ namespace EQ2LootManager
             {
                 checkBox.Checked = true;
 
-                List<string> characters = new List<string>();
-
-                foreach (string s in conditionList)
-                {
-                    characters.Add(s);
-                }
-
                 listBox.Items.Clear();
-                listBox.Items.AddRange(characters.ToArray());
+                listBox.Items.AddRange(conditionList.ToArray());
 
                 for (int i = 0; i < listBox.Items.Count; i++)
                 {

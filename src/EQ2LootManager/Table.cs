@@ -36,8 +36,7 @@ namespace EQ2LootManager
         /// </summary>
         public Table()
         {
-            System.Collections.Queue queue_tmp = new Queue ();
-            queue = System.Collections.Queue.Synchronized(queue_tmp);
+            queue = System.Collections.Queue.Synchronized(new Queue ());
             shoudStop = false;
         }
 

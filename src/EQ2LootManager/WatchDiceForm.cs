@@ -557,10 +557,7 @@ namespace EQ2LootManager
             {
                 if ( diceLogTextOnClipboard != null && diceLogTextOnClipboard.Count > 0 )
                 {
-                    List<string> tmpList;
-                    tmpList = diceLogTextOnClipboard;
-                    tmpList[diceLogTextOnClipboard.Count - 1] += addText;
-                    diceLogTextOnClipboard = tmpList;
+                    diceLogTextOnClipboard[diceLogTextOnClipboard.Count - 1] += addText;
                 }
                 else if ( diceLogTextOnClipboard != null )
                 {
@@ -759,10 +756,7 @@ namespace EQ2LootManager
                 {
                     if ( openChestItemLinkOnClipboard.Count > 0 )
                     {
-                        List<string> tmpList;
-                        tmpList = openChestItemLinkOnClipboard;
-                        tmpList[openChestItemLinkOnClipboard.Count - 1] += openChestItemLink.Last();
-                        openChestItemLinkOnClipboard = tmpList;
+                        openChestItemLinkOnClipboard[openChestItemLinkOnClipboard.Count - 1] += openChestItemLink.Last();
                     }
                     else
                     {

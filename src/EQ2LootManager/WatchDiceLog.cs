@@ -191,7 +191,7 @@ namespace EQ2LootManager
                     diceDataSave.Remove(diceData[i]);
                     continue;
                 }
-                int time1 = (int)Math.Ceiling((double)diceData[i].ranMax / (double)(Properties.Settings.Default.validDiceMinInterval + 1));
+                int time1 = (int)Math.Ceiling((double)diceData[i].ranMax / (Properties.Settings.Default.validDiceMinInterval + 1));
                 int diceMinMax = time1 * (Properties.Settings.Default.validDiceMinInterval + 1) - Properties.Settings.Default.validDiceMinInterval;
                 if (diceData[i].ranMin > diceMinMax)
                 {
