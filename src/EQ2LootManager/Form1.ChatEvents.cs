@@ -67,7 +67,7 @@ namespace EQ2LootManager {
             if (!isIgnoringByChatCalendarChanged) {
                 // do not update if StartDate or EndDate is minimum value
                 if (chatMonthCalendar.SelectionStart != DateTime.MinValue && chatMonthCalendar.SelectionEnd != DateTime.MinValue) {
-                    DateTime changedMonthDate = new DateTime(0);
+                    DateTime changedMonthDate = DateTime.MinValue;
                     // if changed month (displaying month is not current start or end month)
                     if (chatViewCondition.startDate.Month != e.Start.Month) {
                         changedMonthDate = e.Start;
@@ -75,7 +75,7 @@ namespace EQ2LootManager {
                         changedMonthDate = e.End;
                     }
                     // update date
-                    if (changedMonthDate != new DateTime(0)) {
+                    if (changedMonthDate != DateTime.MinValue) {
                         DateTime startOfMonth = new DateTime(changedMonthDate.Year, changedMonthDate.Month, 1, 0, 0, 0);
                         DateTime endOfMonth = new DateTime(changedMonthDate.Year, changedMonthDate.Month, DateTime.DaysInMonth(changedMonthDate.Year, changedMonthDate.Month), 23, 59, 59);
                         // load played data in this range

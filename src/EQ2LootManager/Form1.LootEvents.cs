@@ -203,7 +203,7 @@ namespace EQ2LootManager
             {
                 if ((LootMonthCalendar.SelectionStart != DateTime.MinValue) && (LootMonthCalendar.SelectionEnd != DateTime.MinValue))
                 {
-                    DateTime newMonth = new DateTime(0);
+                    DateTime newMonth = DateTime.MinValue;
                     if (lootViewCondition.startDate.Month != e.Start.Month)
                     {
                         newMonth = e.Start;
@@ -214,7 +214,7 @@ namespace EQ2LootManager
                     }
 
                     // Update Dates checked
-                    if (newMonth != new DateTime(0))
+                    if (newMonth != DateTime.MinValue)
                     {
                         DateTime startDate = new DateTime(newMonth.Year, newMonth.Month, 1, 0, 0, 0);
                         DateTime endDate = new DateTime(newMonth.Year, newMonth.Month, DateTime.DaysInMonth(newMonth.Year, newMonth.Month), 23, 59, 59);
