@@ -176,7 +176,7 @@ namespace EQ2LootManager
                                     result = new List<string>(Utility.getTranslatedText(new List<string>(items.ToArray())));
                                 }
                             }
-                            catch (System.SystemException system)
+                            catch (System.SystemException)
                             {
                                 System.Windows.Forms.MessageBox.Show("翻訳でエラーが発生しました。");
 
@@ -205,7 +205,7 @@ namespace EQ2LootManager
                         result = new List<string>(Utility.getTranslatedText(new List<string>(items.ToArray())));
                     }
                 }
-                catch (System.SystemException system)
+                catch (System.SystemException)
                 {
                     System.Windows.Forms.MessageBox.Show("翻訳でエラーが発生しました。");
 

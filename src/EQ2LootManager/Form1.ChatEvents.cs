@@ -107,7 +107,7 @@ namespace EQ2LootManager {
             allCheckChatFilterButton.Text = "□";
         }
 
-        private void thirtyMinutesChatSearchToolStripMenuItem_Click(object sender, EventArgs e) {
+        private void fiveMinutesChatSearchToolStripMenuItem_Click(object sender, EventArgs e) {
             DataGridView dgv = chatDataGridView;
             foreach (DataGridViewCell cell in dgv.SelectedCells) {
                 setMinutes(0.5, (DateTime)dgv.Rows[cell.RowIndex].Cells["dateTimeChatDataGridViewTextBoxColumn"].Value);
@@ -123,7 +123,7 @@ namespace EQ2LootManager {
             }
         }
 
-        private void thirtyMinutesChatSearchToolStripMenuItem_Click_1(object sender, EventArgs e) {
+        private void thirtyMinutesChatSearchToolStripMenuItem_Click(object sender, EventArgs e) {
             DataGridView dgv = chatDataGridView;
             foreach (DataGridViewCell cell in dgv.SelectedCells) {
                 setThisHour((DateTime)dgv.Rows[cell.RowIndex].Cells["dateTimeChatDataGridViewTextBoxColumn"].Value);

@@ -2783,7 +2783,7 @@ namespace EQ2LootManager
             this.fiveMinutesChatSearchToolStripMenuItem.Name = "fiveMinutesChatSearchToolStripMenuItem";
             this.fiveMinutesChatSearchToolStripMenuItem.Size = new System.Drawing.Size(203, 22);
             this.fiveMinutesChatSearchToolStripMenuItem.Text = "前後1分を検索";
-            this.fiveMinutesChatSearchToolStripMenuItem.Click += new System.EventHandler(this.thirtyMinutesChatSearchToolStripMenuItem_Click);
+            this.fiveMinutesChatSearchToolStripMenuItem.Click += new System.EventHandler(this.fiveMinutesChatSearchToolStripMenuItem_Click);
             // 
             // tenMinutesChatSearchToolStripMenuItem
             // 
@@ -2797,7 +2797,7 @@ namespace EQ2LootManager
             this.thirtyMinutesChatSearchToolStripMenuItem.Name = "thirtyMinutesChatSearchToolStripMenuItem";
             this.thirtyMinutesChatSearchToolStripMenuItem.Size = new System.Drawing.Size(203, 22);
             this.thirtyMinutesChatSearchToolStripMenuItem.Text = "前後30分を検索";
-            this.thirtyMinutesChatSearchToolStripMenuItem.Click += new System.EventHandler(this.thirtyMinutesChatSearchToolStripMenuItem_Click_1);
+            this.thirtyMinutesChatSearchToolStripMenuItem.Click += new System.EventHandler(this.thirtyMinutesChatSearchToolStripMenuItem_Click);
             // 
             // toolStripSeparator14
             // 

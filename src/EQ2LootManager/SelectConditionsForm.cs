@@ -66,7 +66,7 @@ namespace EQ2LootManager
         private void SelectConditionsFrom_Load(object sender, EventArgs e)
         {
             //CheckedListBoxの全項目選択用ボタンキャプションを設定
-            addCheckedListItems();
+            setAllCheckButtonTexts();
 
             //Listにコントローラを格納
             dayOfWeekCheckBox = new List<CheckBox>();
@@ -132,7 +132,7 @@ namespace EQ2LootManager
         /// <summary>
         /// CheckedListBoxの全項目選択用ボタンキャプションを設定。
         /// </summary>
-        private void addCheckedListItems()
+        private void setAllCheckButtonTexts()
         {
             allcharacterCheckButton.Text = "レ";
             allFromCheckButton.Text = "レ";
@@ -150,7 +150,7 @@ namespace EQ2LootManager
             placeCheckedListBox.Items.Clear();
             fromCheckedListBox.Items.Clear();
             itemCheckedListBox.Items.Clear();
-            addCheckedListItems();
+            setAllCheckButtonTexts();
 
             //期間をクリア
             clearPeriod();
@@ -241,9 +241,9 @@ namespace EQ2LootManager
             {
                 list.Add(row.Field<string>(column));
             }
-            foreach(object listbox in listBox.Items)
+            foreach(object item in listBox.Items)
             {
-                list.Add(listbox.ToString());
+                list.Add(item.ToString());
             }
 
             //CheckedListBoxに項目をセットする

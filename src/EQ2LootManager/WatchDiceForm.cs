@@ -573,47 +573,47 @@ namespace EQ2LootManager
             diceResultCopyButton.Text = "/ran結果(" + diceLogTextGroupCount + "/" + count + ")";
         }
 
-        string getDiceLogText(DiceLogData data, int count)
+        string getDiceLogText(DiceLogData data, int rank)
         {
-            string num = count.ToString();
-            if ( count == 0 )
+            string rankText = rank.ToString();
+            if ( rank == 0 )
             {
-                num = "-";
+                rankText = "-";
             }
-            return num + " " + data.name + " "
+            return rankText + " " + data.name + " "
                    + data.ranValue + " (" + data.ranMin + "-"
                    + data.ranMax + ") [" + data.time.Minute + ":"
                    + data.time.Second + "]" + Environment.NewLine;
         }
-        string getDiceLogTextOnClipboard(DiceLogData data, int count)
+        string getDiceLogTextOnClipboard(DiceLogData data, int rank)
         {
-            string num = count.ToString();
-            if ( count == 0 )
+            string rankText = rank.ToString();
+            if ( rank == 0 )
             {
-                num = "-";
+                rankText = "-";
             }
-            return num + " " + data.name + " "
+            return rankText + " " + data.name + " "
                    + data.ranValue;
         }
-        string getDiceLogTextOnClipboardForMulti(DiceLogData data, int count)
+        string getDiceLogTextOnClipboardForMulti(DiceLogData data, int rank)
         {
-            string num = count.ToString();
-            if ( count == 0 )
+            string rankText = rank.ToString();
+            if ( rank == 0 )
             {
-                num = "-";
+                rankText = "-";
             }
-            return num + " " + data.name + " "
+            return rankText + " " + data.name + " "
                    + data.ranValue + " [" + data.time.Minute + ":"
                    + data.time.Second + "]";
         }
-        string getDiceLogTextOnClipboardForOutRange(DiceLogData data, int count)
+        string getDiceLogTextOnClipboardForOutRange(DiceLogData data, int rank)
         {
-            string num = count.ToString();
-            if ( count == 0 )
+            string rankText = rank.ToString();
+            if ( rank == 0 )
             {
-                num = "-";
+                rankText = "-";
             }
-            return num + " " + data.name + " "
+            return rankText + " " + data.name + " "
                    + data.ranValue + " (" + data.ranMin + "-"
                    + data.ranMax + ")";
         }

@@ -191,8 +191,8 @@ namespace EQ2LootManager
                     diceDataSave.Remove(diceData[i]);
                     continue;
                 }
-                int time1 = (int)Math.Ceiling((double)diceData[i].ranMax / (Properties.Settings.Default.validDiceMinInterval + 1));
-                int diceMinMax = time1 * (Properties.Settings.Default.validDiceMinInterval + 1) - Properties.Settings.Default.validDiceMinInterval;
+                int intervalCount = (int)Math.Ceiling((double)diceData[i].ranMax / (Properties.Settings.Default.validDiceMinInterval + 1));
+                int diceMinMax = intervalCount * (Properties.Settings.Default.validDiceMinInterval + 1) - Properties.Settings.Default.validDiceMinInterval;
                 if (diceData[i].ranMin > diceMinMax)
                 {
                     deleteData.Add(diceData[i]);
