@@ -8,7 +8,7 @@ using EQ2LootManager.EQ2LootManagerDBDataSetTableAdapters;
 using EQ2LootManager.Properties;
 using Xunit;
 
-// 抽出条件の適用、オプション設定、データベースの初期化 (issue 8)
+// 抽出条件の適用、オプション設定、データベースの初期化
 [Collection("Database")]
 public class ConditionAndOptionTests : Form1TestBase
 {

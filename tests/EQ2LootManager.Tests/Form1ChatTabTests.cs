@@ -8,7 +8,7 @@ using EQ2LootManager.EQ2LootManagerChatDBDataSetTableAdapters;
 using EQ2LootManager.Properties;
 using Xunit;
 
-// チャットタブと翻訳 (issue 6)
+// チャットタブと翻訳
 [Collection("Database")]
 public class Form1ChatTabTests : Form1TestBase
 {

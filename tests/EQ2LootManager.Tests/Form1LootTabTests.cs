@@ -8,7 +8,7 @@ using EQ2LootManager;
 using EQ2LootManager.Properties;
 using Xunit;
 
-// 起動とルートタブ (issue 5)
+// 起動とルートタブ
 [Collection("Database")]
 public class Form1LootTabTests : Form1TestBase
 {

@@ -14,7 +14,7 @@ using EQ2LootManager.EQ2LootManagerDBDataSetTableAdapters;
 using EQ2LootManager.Properties;
 using Xunit;
 
-// ログファイルの読み込み、ログ監視、/ran 監視ウィンドウ (issue 7)
+// ログファイルの読み込み、ログ監視、/ran 監視ウィンドウ
 [Collection("Database")]
 public class ImportAndWatchTests : Form1TestBase
 {
