@@ -464,9 +464,6 @@ namespace EQ2LootManager
                 {
                     clearRanResultCommandFile();
                     outputRanResultToCommandFile("+++ 基準時刻 " + diceBaseTimeLabel.Text + " +++");
-                }
-                if ( outputAvailavleList == false )
-                {
                     // クリップボード用初期化 (前回の集計を残さない)
                     diceLogTextOnClipboard = new List<string>();
                     diceLogTextLineLenght = 0;
